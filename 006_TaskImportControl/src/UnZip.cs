@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace TaskImportControl
+{
+    public class UnZip
+    {
+        public static byte[] Decompress(byte[] data)
+        {
+            try
+            {
+                MemoryStream ms = new MemoryStream(data);
+                Stream Decompressedstream = null;
+                Decompressedstream = new GZipStream(ms, CompressionMode.Decompress);
+                byte[] DecompressBuffer = null;
+                DecompressBuffer = EtractBytesFormStream(Decompressedstream, data.Length);
+                return DecompressBuffer;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static byte[] EtractBytesFormStream(Stream zipStream, int dataBlock)
+        {
+            try
+            {
+                byte[] ds = null;
+                int read = 0;
+                while (true)
+                {
+                    Array.Resize(ref ds, read + dataBlock + 1);
+                    int n = zipStream.Read(ds, read, dataBlock);
+                    if (n == 0) break;
+                    read += n;
+                }
+                Array.Resize(ref ds, read);
+                return ds;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+    }
+} 
