@@ -9,6 +9,7 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Velnera.Common;
 using Velnera.Common.DTO;
+using MyMessageBox1 = TaskImportControl.MyMessageBox1;
 using Velnera.Utils;
 using Image=System.Drawing.Image;
 using XmlNode=System.Xml.XmlNode;
@@ -218,7 +219,7 @@ namespace CompareSuperCenter
             node.Cells.Add(cell1);
 
             //产品分类
-            cell1 = new Cell(GetDataTypeName(dr["F_IsSecondary"].ToString(), dr["T_DataType"].ToString()));
+            cell1 = new Cell(_isSuperWorks ? GetSuperWorksDataTypeName(dr["F_IsSecondary"].ToString()) : GetDataTypeName(dr["F_IsSecondary"].ToString(), dr["T_DataType"].ToString()));
             cell1.StyleNormal = _RightAlignFileSizeStyle;
             node.Cells.Add(cell1);
 

@@ -368,8 +368,9 @@ namespace CompareSuperCenter
         }
 
         /// <summary>
-        /// Cell 3 is skipped, so the table columns shift: cell 4 (price) goes to F_Marked_Price and
-        /// cells 5 to 8 follow. The column order must match InitDataTable.
+        /// Cells 3 and 7 are skipped, so the table columns shift: cell 4 (price) goes to
+        /// F_Marked_Price, cells 5 and 6 follow, then 8 and 9 (operator and time). The column order
+        /// must match InitDataTable.
         /// </summary>
         private void buttonItemCopy_Click(object sender, EventArgs e)
         {
@@ -386,8 +387,8 @@ namespace CompareSuperCenter
                     dr[3] = node.Cells[4].Text.Trim();
                     dr[4] = node.Cells[5].Text.Trim();
                     dr[5] = node.Cells[6].Text.Trim();
-                    dr[6] = node.Cells[7].Text.Trim();
-                    dr[7] = node.Cells[8].Text.Trim();
+                    dr[6] = node.Cells[8].Text.Trim();
+                    dr[7] = node.Cells[9].Text.Trim();
                     dt.Rows.Add(dr);
                 }                
                 DataSet ds = new DataSet();
@@ -467,8 +468,8 @@ namespace CompareSuperCenter
                     string F_TotalPartsCount = "";
                     double F_Counts = 1;
                     double F_MarkedPrice = 0;
-                    // This passes the node's price in the F_DelCount slot; the add path passes 0
-                    // here.
+                    // This passes the node's price in the F_DelCount slot, the market price, as the
+                    // add path does.
                     double F_DelCount = GetNodePrice(node);
                     double F_PartsCount = 0;
                     string F_CommandInfo = "";
@@ -614,7 +615,7 @@ namespace CompareSuperCenter
                     string F_TotalPartsCount = "";
                     double F_Counts = 1;
                     double F_MarkedPrice = 0;
-                    double F_DelCount = 0;
+                    double F_DelCount = GetNodePrice(node);
                     double F_PartsCount = 0;
                     string F_CommandInfo = "";
 

@@ -7,9 +7,8 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Velnera.CDAS.Dll.Excel;
-using Velnera.Common.DBUtility;
 using Velnera.Common.DTO;
+using MyMessageBox1 = TaskImportControl.MyMessageBox1;
 using log4net;
 
 namespace CompareSuperCenter
@@ -459,9 +458,9 @@ namespace CompareSuperCenter
                 
                 DataSet ds1 = this.ProjectTreeGetTotalPrice2(dr["F_ProjectTree_ID"].ToString(), "");
                 // A row with an empty or "0" F_Number gets price 0 instead of dividing by zero;
-                // otherwise the unit price is the child total over the count, e.g. a total of 300
-                // for F_Number 3 gives 100.
-                dr["F_Price"] = dr["F_Number"].ToString() == "" || dr["F_Number"].ToString() == "0" ? 0 : double.Parse(ds1.Tables[0].Rows[0]["F_SumTotalPrice"].ToString()) / double.Parse(dr["F_Number"].ToString());
+                // otherwise the unit price is the row's own BOM total plus the child total over the
+                // count, e.g. own BOMs of 50 and a child total of 300 for F_Number 3 give 150.
+                dr["F_Price"] = dr["F_Number"].ToString() == "" || dr["F_Number"].ToString() == "0" ? 0 : double.Parse(this.GetTotalBoms2(dr["F_ProjectTree_ID"].ToString(), "all").Tables[0].Rows[0]["F_SumTotalPrice"].ToString()) + double.Parse(ds1.Tables[0].Rows[0]["F_SumTotalPrice"].ToString()) / double.Parse(dr["F_Number"].ToString());
             }
             return ds;
         }
@@ -604,9 +603,10 @@ namespace CompareSuperCenter
                 // data type or side.
                 ds1 = this.GetTotalBoms2(dr["F_ProjectTree_ID"].ToString(), "all");
                 dSumTotalPrice = double.Parse(ds1.Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
+                dSumTotalPrice += double.Parse(this.ProjectTreeGetTotalPrice2(dr["F_ProjectTree_ID"].ToString(), tag).Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
 
-                // Each child folder's BOM total is multiplied by its F_Number, so a folder with
-                // BOM total 250 and F_Number 2 adds 500 to the parent.
+                // Each child's BOM total, with the total of the rows below it, is multiplied by its
+                // F_Number, so a folder with BOM total 250 and F_Number 2 adds 500 to the parent.
                 dProjectTreeTotal += dSumTotalPrice*dNumber;
             }
 

@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
-using DataLayer;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Velnera.Common.DTO;

@@ -7,6 +7,7 @@ using System.Data;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Velnera.Common.DTO;
+using MyMessageBox1 = TaskImportControl.MyMessageBox1;
 using Velnera.Common;
 using Velnera.Utils;
 using log4net;
@@ -804,8 +805,9 @@ namespace CompareSuperCenter
 
                         // The version label is appended to the cabinet name only in the combined
                         // "latest for each cabinet" view. Appending it changes node.Text, so any
-                        // later match by name sees the suffixed text.
-                        if (this.comboBoxEx1.SelectedIndex == 0)
+                        // later match by name sees the suffixed text; a reload of the cabinet finds
+                        // the label already there and keeps it once.
+                        if (this.comboBoxEx1.SelectedIndex == 0 && !node.Text.EndsWith("(" + version + " )"))
                         {
                             string cabinetService = node.Text + "(" + version + " )";
                             node.Text = cabinetService;

@@ -88,7 +88,7 @@ namespace SuperCenterInteFace
         {
             // All session values come from staticData, which must be filled before this form is
             // shown; otherwise the control receives empty strings.
-            bomImportControl1.Init(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, F_Project_ID, F_ProjectTree_ID, staticData.sUrl, isSelectCab, Velnera.Utils.GlobalDefines.SoftwareSubmitFrom.qita, staticData.sDogId);
+            bomImportControl1.Init(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, F_Project_ID, F_ProjectTree_ID, staticData.sUrl, isSelectCab, Velnera.Utils.GlobalDefines.SoftwareSubmitFrom.other, staticData.sDogId);
         }
 
         private void bomImportControl1_Close(object sender, EventArgs e)

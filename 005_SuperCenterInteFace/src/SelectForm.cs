@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using SparkleLibrary;
 using Velnera.Utils;
-using Velnera.DataLayer;
 
 namespace SuperCenterInteFace
 {

@@ -308,6 +308,11 @@ namespace TaskImportControl
                     if (SetButtonEnabled != null)
                     { SetButtonEnabled(null, null); }
                 }
+                else
+                {
+                    // A failed load binds nothing but gives paging and filters back for a retry.
+                    SetControlEnabled(true);
+                }
             }
             catch
             { }

@@ -436,7 +436,7 @@ namespace TaskImportControl
                 }
                 parent.Nodes.Add(node);
             }
-            else if (type >= 0 || type <= 8)
+            else if (type >= 0 && type <= 8)
             {
                 AddCabinetNode(parent, drTree);
             }
@@ -1340,9 +1340,9 @@ namespace TaskImportControl
             if (conflict.Count > 0)
             {
                 int index = 1;
-                // This walks only local top-level rows whose parent id is the empty string. Rows
+                // This walks the local top-level rows, whose parent id is empty or NULL. Rows
                 // deleted locally are handled by the second block.
-                DataRow[] parentDrs = dtBomLocal.Select("F_Parent_BOM_ID=''");
+                DataRow[] parentDrs = dtBomLocal.Select("F_Parent_BOM_ID='' or F_Parent_BOM_ID is NULL");
                 for (int i = 0; i < parentDrs.Length; i++)
                 {
                     DataRow parentDr = parentDrs[i];
@@ -1700,7 +1700,7 @@ namespace TaskImportControl
                     return "辅料";
                 case (int)DataType.AccessoriesProduct:
                     return "辅料元件";
-                case (int)DataType.Product:
+                case (int)DataType.Cabinet:
                     return "柜体";
                 case (int)DataType.Drawer:
                     return "抽屉";
@@ -2369,11 +2369,11 @@ namespace TaskImportControl
                     numberCell = new GridCell();
                     numberCell.Value = StringUtils.ConvertDouble(dto.F_Cost_Price);
                     row.Cells.Add(numberCell);
-                    difference_Price = dto.Price - dto.CostPrice;
+                    difference_Price = dto.F_Market_Price - dto.F_Cost_Price;
                     numberCell = new GridCell();
                     numberCell.Value = StringUtils.ConvertDouble(difference_Price);
                     //阀值处理
-                    GetSafetyFactorColour(difference_Price, dto.CostPrice, numberCell);
+                    GetSafetyFactorColour(difference_Price, dto.F_Cost_Price, numberCell);
                     row.Cells.Add(numberCell);
                     numberCell = new GridCell();
                     numberCell.Value = StringUtils.ConvertDouble(dto.F_Numbers * dto.F_Marked_Price);

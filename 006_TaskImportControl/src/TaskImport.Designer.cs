@@ -233,7 +233,7 @@ public partial class TaskImport : System.Windows.Forms.UserControl
         if (e.Button == System.Windows.Forms.MouseButtons.Right)
         {
             System.Drawing.Point p = new System.Drawing.Point(e.X, e.Y);
-            Node tnode = advTreeProject.GetNodeAt(p);
+            Node tnode = advTreeBom.GetNodeAt(p);
             if (tnode != null)
             {
                 Node curNode = advTreeBom.SelectedNode;

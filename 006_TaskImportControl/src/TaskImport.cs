@@ -457,13 +457,13 @@ namespace TaskImportControl
 
             //报价传真
             txtFactoryFax.Text = _dsOneProject.Tables[0].Rows[0]["F_Factory_Tel"].ToString() != "" ? _dsOneProject.Tables[0].Rows[0]["F_Factory_Tel"].ToString() : txtFactoryFax.Text;
-            // In auto mode the next-step handler f runs at once with a fresh CancelEventArgs, so
-            // the page fills and moves on without user input.
+            // In auto mode the page finishes at once through the finish handler with a fresh
+            // CancelEventArgs, so the result is built and f raised without user input.
             if (IsAuto)
             {
                 if (f != null)
                 {
-                    f(null, new System.ComponentModel.CancelEventArgs());
+                    wizard1_FinishButtonClick(null, new System.ComponentModel.CancelEventArgs());
                     SetButtonEnable4HelpButton();
                 }
             }

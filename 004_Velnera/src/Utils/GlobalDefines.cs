@@ -24,6 +24,8 @@ public class GlobalDefines {
     superApp4Wp = 62,
     dalritec = 100,
     weChat = 105,
+    SuperManager = 110,
+    GalsaVioSwitchCabinet = 115,
     other = 0,
   }
   /// <summary>
@@ -80,6 +82,7 @@ public class GlobalDefines {
   public enum OtherLoginType {
     qq = 0,
     sina = 1,
+    weibo = sina,
   }
 
   public static string OtherLoginWsURL = "http://www.portal.example/soap/dataservice.php";

@@ -371,8 +371,8 @@ namespace Velnera.Utils
         {
             if (serialNumber != "0")
             {
-                string datePart = serialNumber.Substring(0, 8);
-                int number = int.Parse(serialNumber.Substring(8));
+                string datePart = serialNumber.Substring(0, DateTime.Now.ToString(formatString).Length);
+                int number = int.Parse(serialNumber.Substring(datePart.Length));
                 if (datePart == DateTime.Now.ToString(formatString))
                 {
                     number++;

@@ -38,7 +38,7 @@ public class UnZipFile {
         string directoryName = Path.GetDirectoryName(theEntry.Name);
         string fileName = Path.GetFileName(theEntry.Name);
         // 如果压缩文件中有目录名，则在指定的目标路径中检查目录是否存在，若不存在则创建一个,若存在则跳过
-        if (directoryName != " ") {
+        if (directoryName != "") {
           DirPath = fileDir + "\\" + directoryName;
           if (!Directory.Exists(DirPath)) {
             Directory.CreateDirectory(DirPath); //已经包含判断了
@@ -46,7 +46,7 @@ public class UnZipFile {
         }
 
         // 判断文件路径是否是以“/”结束，如果是，则表示为空文件夹，跳过，否则当文件全路径写入时，因目录不存在而报错
-        else if (directoryName == " " && fileName != "") {
+        else if (directoryName == "" && fileName != "") {
           DirPath = fileDir;
           retfileName = fileName;
         }

@@ -181,6 +181,7 @@ namespace Velnera.Common
 		public void LoginBackground(string tenantName, string userName, string password)
 		{
 			this._isRunBackground = true;
+			this._isCompanyUser = !string.IsNullOrEmpty(tenantName);
             this.uniformLoginUserControl1.txtTenantName.Text = tenantName;
 			this.uniformLoginUserControl1.txtUserName.Text = userName;
 			this.uniformLoginUserControl1.txtPassword.Text = password;

@@ -845,14 +845,17 @@ namespace Velnera.Common.DTO
         /// <summary>
         /// Reverses GetDataTypeName by exact string match, comparing against that method's output.
         /// Renaming a label there changes what this accepts. The shared accessory label maps back
-        /// to AccessoriesProduct. Labels with no branch here, including those of Bus and accessory,
-        /// and any unknown text return Product.
+        /// to AccessoriesProduct. Any unknown text returns Product.
         /// </summary>
         public static DataType GetDataType(string name)
         {
             if (name == GetDataTypeName(DataType.Product))
             {
                 return DataType.Product;
+            }
+            else if (name == GetDataTypeName(DataType.Bus))
+            {
+                return DataType.Bus;
             }
             else if (name == GetDataTypeName(DataType.BusCu))
             {
@@ -877,6 +880,10 @@ namespace Velnera.Common.DTO
             else if (name == GetDataTypeName(DataType.Price))
             {
                 return DataType.Price;
+            }
+            else if (name == GetDataTypeName(DataType.accessory))
+            {
+                return DataType.accessory;
             }
             else return DataType.Product;
 

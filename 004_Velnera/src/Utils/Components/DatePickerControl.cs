@@ -48,7 +48,6 @@ namespace Velnera.Utils.Components
             this.DateTimeEnd.ValueChanged += DateTimeEnd_ValueChanged;
             this.comboBoxExQuickSelect.SelectedIndexChanged -= this.comboBoxExQuickSelect_SelectedValueChanged;
             this.comboBoxExQuickSelect.SelectedIndex = 3;
-            this.comboBoxExQuickSelect.SelectedIndexChanged += this.comboBoxExQuickSelect_SelectedValueChanged;
 
         }
         /// <summary>
