@@ -375,6 +375,8 @@ namespace SuperCenter.Tests
             Get<ButtonItem>(import, "buttonItemWinner").RaiseClick();
             Assert.Equal(VersionXml("60000000-0000-0000-0000-000000000005"), ((DataRow)outgoing.Tag)["F_BOM_XML"]);
             Assert.StartsWith("报价(Winner) 张工", outgoing.Cells["F_Submit_From"].Text);
+            versions.SelectedIndex = versions.FindString("报价(Winner)");
+            Assert.Contains(grid.Rows.Cast<GridRow>(), row => row[8].CellStyles.Default.Background.Color1 == Color.Red);
 
             Click(import, "下一步 >");
             Assert.Equal("滨江花园配电工程", Get<TextBox>(import, "txtFileName").Text);
@@ -388,9 +390,9 @@ namespace SuperCenter.Tests
             Assert.Equal(8, result.Tables["T_Project_Tree"].Rows.Count);
             DataTable bomTable = result.Tables["T_BOM"];
             Assert.Equal(7, Count(bomTable, "40000000-0000-0000-0000-000000000002"));
-            Assert.Equal(6, Count(bomTable, "40000000-0000-0000-0000-000000000005"));
+            Assert.Equal(7, Count(bomTable, "40000000-0000-0000-0000-000000000005"));
             Assert.Equal(0, Count(bomTable, "40000000-0000-0000-0000-000000000008"));
-            Assert.Equal(7 + 4 + 6 + 4 + 4, bomTable.Rows.Count);
+            Assert.Equal(7 + 4 + 7 + 4 + 4, bomTable.Rows.Count);
         }
 
         [Fact]

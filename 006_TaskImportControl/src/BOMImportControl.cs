@@ -79,18 +79,7 @@ namespace TaskImportControl
             DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
             if (r1 != DataLayerResult.Success)
             {
-                switch (r1)
-                {
-                    case DataLayerResult.IS_LOCK: e.Result = "该用户已经锁定！"; break;
-                    case DataLayerResult.AUTHORIZE_HAS_MAX_NUM: e.Result = "超出授权人数！"; break;
-                    case DataLayerResult.AUTHORIZE_OUT_OF_DATE: e.Result = "超出授权日期！"; break;
-                    case DataLayerResult.WRONG_USER_PASS_WORD: e.Result = "用户名或密码不正确。"; break;
-                    case DataLayerResult.NO_SOFTWARE_RIGHTS: e.Result = "没有权限使用该软件！"; break;
-                    case DataLayerResult.WRONG_DOGID: e.Result = "加密狗ID不正确！"; break;
-                    case DataLayerResult.WRONG_SOFTID: e.Result = "软件未授权使用！"; break;
-                    case DataLayerResult.INSERT_DOGID: e.Result = "请插入加密狗！"; break;
-                    default: e.Result = "连接共享中心服务器失败！"; break;
-                }
+                e.Result = TaskImport.GetTicketMessage(r1);
                 return;
             }
             try

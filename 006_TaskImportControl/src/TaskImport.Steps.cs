@@ -89,18 +89,7 @@ namespace TaskImportControl
             DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
             if (r1 != DataLayerResult.Success)
             {
-                switch (r1)
-                {
-                    case DataLayerResult.IS_LOCK: MyMessageBox1.MessageBoxShowError("该用户已经锁定！"); break;
-                    case DataLayerResult.AUTHORIZE_HAS_MAX_NUM: MyMessageBox1.MessageBoxShowError("超出授权人数！"); break;
-                    case DataLayerResult.AUTHORIZE_OUT_OF_DATE: MyMessageBox1.MessageBoxShowError("超出授权日期！"); break;
-                    case DataLayerResult.WRONG_USER_PASS_WORD: MyMessageBox1.MessageBoxShowError("用户名或密码不正确。"); break;
-                    case DataLayerResult.NO_SOFTWARE_RIGHTS: MyMessageBox1.MessageBoxShowError("没有权限使用该软件！"); break;
-                    case DataLayerResult.WRONG_DOGID: MyMessageBox1.MessageBoxShowError("加密狗ID不正确！"); break;
-                    case DataLayerResult.WRONG_SOFTID: MyMessageBox1.MessageBoxShowError("软件未授权使用！"); break;
-                    case DataLayerResult.INSERT_DOGID: MyMessageBox1.MessageBoxShowError("请插入加密狗！"); break;
-                    default: MyMessageBox1.MessageBoxShowError("连接共享中心服务器失败！"); break;
-                }
+                MyMessageBox1.MessageBoxShowError(GetTicketMessage(r1));
                 e.Result = false;
                 return;
             }
@@ -113,6 +102,25 @@ namespace TaskImportControl
             }
             _dsMember = m_DataLayer.DsMember.Copy();
             e.Result = true;
+        }
+
+        /// <summary>
+        /// Why GetTicket refused the sign-in, as the user is told (BOMImportControl tells it too).
+        /// </summary>
+        internal static string GetTicketMessage(DataLayerResult result)
+        {
+            switch (result)
+            {
+                case DataLayerResult.IS_LOCK: return "该用户已经锁定！";
+                case DataLayerResult.AUTHORIZE_HAS_MAX_NUM: return "超出授权人数！";
+                case DataLayerResult.AUTHORIZE_OUT_OF_DATE: return "超出授权日期！";
+                case DataLayerResult.WRONG_USER_PASS_WORD: return "用户名或密码不正确。";
+                case DataLayerResult.NO_SOFTWARE_RIGHTS: return "没有权限使用该软件！";
+                case DataLayerResult.WRONG_DOGID: return "加密狗ID不正确！";
+                case DataLayerResult.WRONG_SOFTID: return "软件未授权使用！";
+                case DataLayerResult.INSERT_DOGID: return "请插入加密狗！";
+                default: return "连接共享中心服务器失败！";
+            }
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace Velnera.Common
         public DataLayerResult GetTicket(string F_Tenant_Login_ID, string F_Login_ID, string F_Password, string encryptString, bool isNotify, bool isRecordLog)
         {
             DataLayerResult result = DataLayerResult.ServiceFailure;
-            DataLayerResult called = Call(() =>
+            DataLayerResult called = Call(_service, () =>
             {
                 Guid memberId;
                 result = (DataLayerResult)_service.GetTicket(F_Tenant_Login_ID, F_Login_ID, F_Password, _dogId, (int)_submitFrom, encryptString, isNotify, isRecordLog, out memberId);
@@ -97,22 +97,22 @@ namespace Velnera.Common
 
         public DataLayerResult GetMemberList()
         {
-            return Call(() => DsMember = _service.GetMemberList());
+            return Call(_service, () => DsMember = _service.GetMemberList());
         }
 
         public DataLayerResult GetOneProject(string F_Project_ID)
         {
-            return Call(() => DsOneProject = _service.GetOneProject(F_Project_ID));
+            return Call(_service, () => DsOneProject = _service.GetOneProject(F_Project_ID));
         }
 
         public DataLayerResult GetProjectTreeList(string F_Project_ID)
         {
-            return Call(() => DsProjectTree = _service.GetProjectTreeList(F_Project_ID));
+            return Call(_service, () => DsProjectTree = _service.GetProjectTreeList(F_Project_ID));
         }
 
         public DataLayerResult GetProjectTreeAssignList(string F_Project_ID)
         {
-            return Call(() => DsProjectTreeAssign = _service.GetProjectTreeAssignList(F_Project_ID));
+            return Call(_service, () => DsProjectTreeAssign = _service.GetProjectTreeAssignList(F_Project_ID));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace Velnera.Common
         /// </summary>
         public DataLayerResult GetProjectTreeBomListLatestVersion(string F_Project_ID, string[] F_ProjectTree_IDs)
         {
-            return Call(() => DsBomListLatestVersion = _service.GetProjectTreeBomListLatestVersion(F_Project_ID, F_ProjectTree_IDs));
+            return Call(_service, () => DsBomListLatestVersion = _service.GetProjectTreeBomListLatestVersion(F_Project_ID, F_ProjectTree_IDs));
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Velnera.Common
         /// </summary>
         public DataLayerResult GetProjectTreeBomListAllVersion(string F_Project_ID, string[] F_ProjectTree_IDs)
         {
-            return Call(() => DsBomListAllVersion = _service.GetProjectTreeBomListAllVersion(F_Project_ID, F_ProjectTree_IDs));
+            return Call(_service, () => DsBomListAllVersion = _service.GetProjectTreeBomListAllVersion(F_Project_ID, F_ProjectTree_IDs));
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace Velnera.Common
         /// </summary>
         public DataLayerResult GetProjectTreeBomListLastVersionBySource(string F_Project_ID, int F_Submit_From, string[] F_ProjectTree_IDs)
         {
-            return Call(() => DsBomListLastVersionBySource = _service.GetProjectTreeBomListLastVersionBySource(F_Project_ID, F_Submit_From, F_ProjectTree_IDs));
+            return Call(_service, () => DsBomListLastVersionBySource = _service.GetProjectTreeBomListLastVersionBySource(F_Project_ID, F_Submit_From, F_ProjectTree_IDs));
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Velnera.Common
         public DataLayerResult InsertBomsDataSet2(DataSet ds, string sendTo)
         {
             DataLayerResult result = DataLayerResult.ServiceFailure;
-            DataLayerResult called = Call(() =>
+            DataLayerResult called = Call(_service, () =>
             {
                 if (_service.InsertBomsDataSet2(ds, sendTo, CurrentMemberDTO.F_Member_ID.ToString()))
                 {
@@ -163,7 +163,7 @@ namespace Velnera.Common
         /// </summary>
         public DataLayerResult GetTaskList(QueryTaskDTO query, int pageSize, int pageIndex)
         {
-            return Call(() =>
+            return Call(_service, () =>
             {
                 int count;
                 DsTask4Page = _service.GetTaskList(query, pageSize, pageIndex, out count);
@@ -172,24 +172,25 @@ namespace Velnera.Common
         }
 
         /// <summary>
-        /// Runs one call to the centre through the proxy the network settings give.
+        /// Runs one call to the centre through service, via the proxy the network settings give
+        /// (DataLayer2's sign-in uses it too).
         /// </summary>
-        private DataLayerResult Call(Action call)
+        internal static DataLayerResult Call(SCDataService service, Action call)
         {
             try
             {
-                _service.Proxy = OtherUtils.GetWebProxy();
+                service.Proxy = OtherUtils.GetWebProxy();
                 call();
                 return DataLayerResult.Success;
             }
             catch (WebException exception) when (exception.Response == null)
             {
-                log.Error(_service.Url, exception);
+                log.Error(service.Url, exception);
                 return DataLayerResult.ConnectionFailure;
             }
             catch (Exception exception)
             {
-                log.Error(_service.Url, exception);
+                log.Error(service.Url, exception);
                 return DataLayerResult.ServiceFailure;
             }
         }

@@ -1,6 +1,3 @@
-using System;
-using System.Net;
-using log4net;
 using Velnera.Common.SCDataWS;
 using Velnera.Utils;
 
@@ -13,8 +10,6 @@ namespace Velnera.Common
     /// </summary>
     public class DataLayer2
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(DataLayer2));
-
         private readonly SCDataService _service = new SCDataService();
 
         public DataLayer2(string url)
@@ -35,21 +30,9 @@ namespace Velnera.Common
         /// </summary>
         public DataLayerResult NewLogin(string tenant, string user, string password)
         {
-            try
-            {
-                _service.Proxy = OtherUtils.GetWebProxy();
-                return (DataLayerResult)_service.NewLogin(tenant, user, password);
-            }
-            catch (WebException exception) when (exception.Response == null)
-            {
-                log.Error(_service.Url, exception);
-                return DataLayerResult.ConnectionFailure;
-            }
-            catch (Exception exception)
-            {
-                log.Error(_service.Url, exception);
-                return DataLayerResult.ServiceFailure;
-            }
+            DataLayerResult result = DataLayerResult.ServiceFailure;
+            DataLayerResult called = DataLayer.Call(_service, () => result = (DataLayerResult)_service.NewLogin(tenant, user, password));
+            return called == DataLayerResult.Success ? result : called;
         }
     }
 }
