@@ -359,7 +359,8 @@ namespace SuperCenter.Tests
             {
                 MessageControl recipients = (MessageControl)Get(Control(form), "messageControl1");
                 ((Button)Get(recipients, "buttonXSelect")).PerformClick();
-                ToolStripItemCollection members = ((ContextMenuStrip)Get(recipients, "contextMenuStripMember")).Items;
+                ContextMenuStrip menu = (ContextMenuStrip)Get(recipients, "contextMenuStripMember");
+                ToolStripItemCollection members = menu.Items;
                 Assert.Equal(Sorted("张工", "李工", "演示用户", "王工", "管理员"), Sorted(members.Cast<ToolStripItem>().Select(item => item.Text).ToArray()));
                 members.Cast<ToolStripItem>().First(item => item.Text == "王工").PerformClick();
                 members.Cast<ToolStripItem>().First(item => item.Text == "张工").PerformClick();
@@ -367,6 +368,7 @@ namespace SuperCenter.Tests
                 members.Cast<ToolStripItem>().First(item => item.Text == "王工").PerformClick();
                 Assert.Equal("张工", recipients.textBoxXSendTo.Text);
                 Assert.Equal("20000000-0000-0000-0000-000000000002", recipients.textBoxXSendTo.Tag);
+                menu.Close();
             }
         }
 
