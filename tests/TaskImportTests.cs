@@ -97,7 +97,7 @@ namespace SuperCenter.Tests
         }
 
         // Opens SelectForm as the host does, and returns it once sign-in has shown its message.
-        private SelectForm Open(string password, string message, Action<SelectForm> before = null)
+        private SelectForm Open(string password, string message, Action<SelectForm> before = null, Action<SelectForm> show = null)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             staticData.sUrl = server.Url;
@@ -108,7 +108,7 @@ namespace SuperCenter.Tests
             var form = new SelectForm();
             forms.Add(form);
             if (before != null) before(form);
-            Assert.Equal(message, CloseNextBox(form.Show));
+            Assert.Equal(message, CloseNextBox(() => (show ?? (shown => shown.Show()))(form)));
             return form;
         }
 
@@ -409,11 +409,25 @@ namespace SuperCenter.Tests
         }
 
         [Fact]
-        public void Cancel_GivesNull()
+        public void Cancel_ClosesTheModalDialogWithNull()
         {
-            SelectForm form = Open("123456", "请插入加密狗！");
-            form.ResultDs = new DataSet();
-            Click(Get<TaskImport>(form, "taskImport1"), "取消");
+            DialogResult result = DialogResult.None;
+            SelectForm form = Open("123456", "请插入加密狗！", modal => modal.ResultDs = new DataSet(), modal =>
+            {
+                // Once sign-in has shown its message and ended, 取消 is clicked; a dialog it left
+                // open is ended with another result.
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    if (Get<BackgroundWorker>(Get<TaskImport>(modal, "taskImport1"), "backgroundWorker1").IsBusy) return;
+                    timer.Stop();
+                    Click(Get<TaskImport>(modal, "taskImport1"), "取消");
+                    if (modal.DialogResult == DialogResult.None) modal.DialogResult = DialogResult.Abort;
+                };
+                timer.Start();
+                result = modal.ShowDialog();
+            });
+            Assert.Equal(DialogResult.Cancel, result);
             Assert.Null(form.ResultDs);
         }
 

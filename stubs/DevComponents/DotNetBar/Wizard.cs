@@ -92,7 +92,11 @@ namespace DevComponents.DotNetBar
             backButton.Click += delegate { if (selectedPage == null || selectedPage.OnBack()) NavigateBack(); };
             nextButton.Click += delegate { if (selectedPage == null || selectedPage.OnNext()) NavigateNext(); };
             finishButton.Click += delegate { if (selectedPage == null || selectedPage.OnFinish()) Raise(FinishButtonClick); };
-            cancelButton.Click += delegate { if (selectedPage == null || selectedPage.OnCancel()) Raise(CancelButtonClick); };
+            cancelButton.Click += delegate
+            {
+                if ((selectedPage == null || selectedPage.OnCancel()) && Raise(CancelButtonClick) && FindForm() != null)
+                    FindForm().DialogResult = DialogResult.Cancel;
+            };
         }
 
         public event CancelEventHandler CancelButtonClick;
@@ -178,9 +182,11 @@ namespace DevComponents.DotNetBar
             return state == eWizardButtonState.Auto ? auto : state == eWizardButtonState.True;
         }
 
-        private void Raise(CancelEventHandler handler)
+        private bool Raise(CancelEventHandler handler)
         {
-            handler?.Invoke(this, new CancelEventArgs());
+            var e = new CancelEventArgs();
+            handler?.Invoke(this, e);
+            return !e.Cancel;
         }
     }
 }
