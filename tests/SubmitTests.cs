@@ -329,6 +329,15 @@ namespace SuperCenter.Tests
                 Assert.All(Rows(form), row => Assert.Equal("二次元件", row[1].Value));
                 ((CheckBox)Get(control, "chkShowPrice")).Checked = true;
                 Assert.Equal(Sorted("二次元件", "费用"), Sorted(Rows(form).Select(row => row[1].Value.ToString()).Distinct().ToArray()));
+
+                // Every entry is listed once and filters the summary to its own kind.
+                ((CheckBox)Get(control, "chkShowPrice")).Checked = false;
+                Assert.Equal(new[] { "全部: 二次元件 元件 柜体 辅料 铜排 16", "元件: 二次元件 元件 12", "一次元件: 元件 7", "二次元件: 二次元件 5", "辅料: 辅料 1", "柜体: 柜体 2", "抽屉:  0", "配件:  0", "铜排: 铜排 1" },
+                    types.Nodes.Cast<Node>().SelectMany(node => new[] { node }.Concat(node.Nodes.Cast<Node>())).Select(node =>
+                    {
+                        types.SelectedNode = node;
+                        return node.Text + ": " + string.Join(" ", Sorted(Rows(form).Select(row => row[1].Value.ToString()).Distinct().ToArray())) + " " + Rows(form).Count;
+                    }));
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Velnera.Common;
 using Velnera.Common.DTO;
@@ -1714,8 +1715,9 @@ namespace TaskImportControl
 
         /// <summary>
         /// Fills the material type combo. The root's key is the string all, and each type node keys
-        /// on its DataType value, whose ToString becomes IsSecondaryType. AccessoriesProduct,
-        /// Price, BusAlu and Bus get no entry. Primary gets primary and secondary children.
+        /// on its DataType value, whose ToString becomes IsSecondaryType. Each value is listed once;
+        /// Model, Secondary, AccessoriesProduct, Price, BusAlu and Bus get no entry. Primary gets
+        /// primary and secondary children.
         /// </summary>
         public void LoadMaterialTypeData()
         {
@@ -1727,10 +1729,12 @@ namespace TaskImportControl
             nAll.DataKey = "all";
             this.comboBoxMaterialType.SelectedNode = nAll;
             #region 根据参数
-            foreach (DataType dt in Enum.GetValues(typeof(DataType)))
+            foreach (DataType dt in Enum.GetValues(typeof(DataType)).Cast<DataType>().Distinct())
             {
                 switch (dt)
                 {
+                    case DataType.Model:
+                    case DataType.Secondary:
                     case DataType.AccessoriesProduct:
                     case DataType.Price:
                     case DataType.BusAlu:
@@ -2121,18 +2125,19 @@ namespace TaskImportControl
                         }
                     }
                     break;
-                // Bus mode matches Bus, Busphoto and BusAlu.
+                // Bus mode (the 铜排 entry keys on BusCu) matches Bus, Busphoto, BusCu and BusAlu.
+                case "BusCu":
                 case "Bus": //已经包括了BusAlu了
                     if (chkShowPrice.Checked)
                     {
-                        if (!(bomDto.T_DataType == DataType.Bus || bomDto.T_DataType == DataType.Busphoto || bomDto.T_DataType == DataType.BusAlu || bomDto.T_DataType == DataType.Price))
+                        if (!(bomDto.T_DataType == DataType.Bus || bomDto.T_DataType == DataType.Busphoto || bomDto.T_DataType == DataType.BusCu || bomDto.T_DataType == DataType.BusAlu || bomDto.T_DataType == DataType.Price))
                         {
                             result = false;
                         }
                     }
                     else
                     {
-                        if (bomDto.T_DataType != DataType.Bus && bomDto.T_DataType != DataType.Busphoto && bomDto.T_DataType != DataType.BusAlu)
+                        if (bomDto.T_DataType != DataType.Bus && bomDto.T_DataType != DataType.Busphoto && bomDto.T_DataType != DataType.BusCu && bomDto.T_DataType != DataType.BusAlu)
                         {
                             result = false;
                         }

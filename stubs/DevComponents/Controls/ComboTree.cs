@@ -19,7 +19,7 @@ namespace DevComponents.DotNetBar.Controls
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             BackColor = SystemColors.Window;
-            ToolStripControlHost host = new ToolStripControlHost(tree) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+            ToolStripControlHost host = new ToolStripControlHost(tree) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft };
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(host);
             tree.AfterNodeSelect += delegate

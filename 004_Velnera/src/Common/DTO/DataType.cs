@@ -6,7 +6,7 @@ namespace Velnera.Common.DTO
     /// code that uses it labels or filters it as that number: Primary and Default are the 元件 type
     /// split by F_IsSecondary, BusAlu is 铝排, Busphoto is filtered with the busbars as Bus is,
     /// BasePositionFee with Accessories as AccessoriesProduct is. Enum.GetValues lists every name,
-    /// so each alias is listed again.
+    /// so the material-type combo takes each number once.
     /// </summary>
     public enum DataType
     {
