@@ -85,9 +85,9 @@ namespace SuperCenter.Tests
             form.Show();
             Task<bool> refusal = Answer("连接共享中心服务器失败！", DialogResult.OK);
             if (superWorks)
-                form.Init("sample", "admin", "123456", projectId, "滨江花园配电工程", 215460, _server.Url, GlobalDefines.SoftwareSubmitFrom.superworks_v90, "");
+                form.Init("sample", "admin", "123456", projectId, "滨江花园配电工程", 230390, _server.Url, GlobalDefines.SoftwareSubmitFrom.superworks_v90, "");
             else
-                form.Init("sample", "admin", "123456", projectId, "滨江花园配电工程", 215460, _server.Url, false, GlobalDefines.SoftwareSubmitFrom.winner, "");
+                form.Init("sample", "admin", "123456", projectId, "滨江花园配电工程", 230390, _server.Url, false, GlobalDefines.SoftwareSubmitFrom.winner, "");
             Assert.True(refusal.Result);
             BackgroundWorker worker = Get<BackgroundWorker>(form, "backgroundWorker1");
             Pump(() => !worker.IsBusy);
@@ -228,6 +228,29 @@ namespace SuperCenter.Tests
                 Assert.Equal("隐藏相同项", view.Text);
                 Assert.Equal(3, At(Left(form), "1#配电室").Nodes.Count);
                 Assert.Equal(8, At(Right(form), "1#配电室", "进线柜").Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void VersionChangeWithIdenticalRowsHiddenComparesTheWholeBom()
+        {
+            using (frmCompareSuperCenter form = Open(false))
+            {
+                string Marks(NodeCollection nodes) => string.Join(";", nodes.Cast<Node>().Select(n => n.Text.Split('(')[0] + " " + n.DataKeyString + " " + n.Cells[4].Text + "[" + Marks(n.Nodes) + "]"));
+                ComboBox combo = Get<ComboBox>(form, "comboBoxEx1");
+                BackgroundWorker worker = Get<BackgroundWorker>(form, "backgroundWorker2");
+                combo.SelectedIndex = 3;
+                Pump(() => !worker.IsBusy);
+                string whole = Marks(Right(form).Nodes);
+                combo.SelectedIndex = 0;
+                Pump(() => !worker.IsBusy);
+                Button view = Get<Button>(form, "btnView");
+                view.PerformClick();
+                combo.SelectedIndex = 3;
+                Pump(() => !worker.IsBusy);
+                Assert.Equal("隐藏相同项", view.Text);
+                Assert.Equal(3, At(Left(form), "1#配电室").Nodes.Count);
+                Assert.Equal(whole, Marks(Right(form).Nodes));
             }
         }
 

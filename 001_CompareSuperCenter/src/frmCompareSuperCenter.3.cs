@@ -751,6 +751,13 @@ namespace CompareSuperCenter
 
         private void comboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // With identical rows hidden the project tree holds only the differing rows, so it is
+            // shown whole again first; that reloads the reference tree for this selection too.
+            if (_isHiddenSame && sender != btnView)
+            {
+                HiddenSameProduct();
+                return;
+            }
             comboSelectIndex = comboBoxEx1.SelectedIndex;
 
             // A reload is started only when no load is running; otherwise the selection is stored

@@ -177,19 +177,16 @@ namespace DevComponents.DotNetBar
             return copy;
         }
 
-        // Shows the sub-items as a popup menu at the given screen point.
+        // Shows the sub-items as a popup menu at the given screen point. The last menu is disposed
+        // only once the new one shows: Mono keeps a closed menu as its keyboard capture until then.
         public void Popup(Point location)
         {
             ClosePopup();
+            ContextMenuStrip closed = popup;
             popup = new ContextMenuStrip();
             foreach (BaseItem item in SubItems) popup.Items.Add(item.CreateView(true));
-            ContextMenuStrip shown = popup;
-            shown.Closed += delegate
-            {
-                if (popup == shown) popup = null;
-                shown.BeginInvoke((MethodInvoker)shown.Dispose);
-            };
-            shown.Show(location);
+            popup.Show(location);
+            if (closed != null) closed.Dispose();
         }
 
         public void PopupMenu(Point location)
