@@ -36,18 +36,19 @@ namespace DevComponents.DotNetBar
             if (Wizard != null && Wizard.SelectedPage == this) Wizard.UpdateButtons();
         }
 
-        internal bool Raise(CancelEventHandler handler)
+        // Raises a button event from sender; false when a handler set Cancel.
+        internal static bool Raise(object sender, CancelEventHandler handler)
         {
             var e = new CancelEventArgs();
-            handler?.Invoke(this, e);
+            handler?.Invoke(sender, e);
             return !e.Cancel;
         }
 
-        internal bool OnBack() { return Raise(BackButtonClick); }
-        internal bool OnNext() { return Raise(NextButtonClick); }
-        internal bool OnFinish() { return Raise(FinishButtonClick); }
-        internal bool OnHelp() { return Raise(HelpButtonClick); }
-        internal bool OnCancel() { return Raise(CancelButtonClick); }
+        internal bool OnBack() { return Raise(this, BackButtonClick); }
+        internal bool OnNext() { return Raise(this, NextButtonClick); }
+        internal bool OnFinish() { return Raise(this, FinishButtonClick); }
+        internal bool OnHelp() { return Raise(this, HelpButtonClick); }
+        internal bool OnCancel() { return Raise(this, CancelButtonClick); }
     }
 
     public class WizardPageCollection : Collection<WizardPage>
@@ -88,13 +89,13 @@ namespace DevComponents.DotNetBar
             buttonPanel.Controls.AddRange(new Control[] { cancelButton, finishButton, nextButton, backButton, helpButton });
             Controls.Add(header);
             Controls.Add(buttonPanel);
-            helpButton.Click += delegate { if (selectedPage == null || selectedPage.OnHelp()) Raise(HelpButtonClick); };
+            helpButton.Click += delegate { if (selectedPage == null || selectedPage.OnHelp()) WizardPage.Raise(this, HelpButtonClick); };
             backButton.Click += delegate { if (selectedPage == null || selectedPage.OnBack()) NavigateBack(); };
             nextButton.Click += delegate { if (selectedPage == null || selectedPage.OnNext()) NavigateNext(); };
-            finishButton.Click += delegate { if (selectedPage == null || selectedPage.OnFinish()) Raise(FinishButtonClick); };
+            finishButton.Click += delegate { if (selectedPage == null || selectedPage.OnFinish()) WizardPage.Raise(this, FinishButtonClick); };
             cancelButton.Click += delegate
             {
-                if ((selectedPage == null || selectedPage.OnCancel()) && Raise(CancelButtonClick) && FindForm() != null)
+                if ((selectedPage == null || selectedPage.OnCancel()) && WizardPage.Raise(this, CancelButtonClick) && FindForm() != null)
                     FindForm().DialogResult = DialogResult.Cancel;
             };
         }
@@ -180,13 +181,6 @@ namespace DevComponents.DotNetBar
         private static bool IsEnabled(eWizardButtonState state, bool auto)
         {
             return state == eWizardButtonState.Auto ? auto : state == eWizardButtonState.True;
-        }
-
-        private bool Raise(CancelEventHandler handler)
-        {
-            var e = new CancelEventArgs();
-            handler?.Invoke(this, e);
-            return !e.Cancel;
         }
     }
 }
