@@ -448,6 +448,23 @@ namespace SuperCenter.Tests
             Assert.Equal(0, form.resultDs.Tables.Count);
         }
 
+        // A host whose project holds no cabinets or no materials leaves the table out of submitDs.
+        [Fact]
+        public void MissingTablesGiveEmptyLists()
+        {
+            using (ToSuperCenterForm form = Show(Form(true, sample => sample.Tables.Remove("T_Project_Tree"))))
+            {
+                Assert.Empty(Root(form).Nodes);
+                Assert.Empty(_boxes);
+            }
+            ScmToSuperCenterControl control = Control(new ToSuperCenterForm());
+            foreach (string request in new[] { "GetAllCabinetList", "GetProjectTree", "GetBom", "GetBoms" })
+            {
+                Assert.Equal(0, ((MyGetDataSetEventHandler)Get(control, request))("").Tables[0].Rows.Count);
+            }
+            Assert.Equal(0, ((MyGetDataSetEventHandler)Get(control, "GetDelBoms"))(null).Tables.Count);
+        }
+
         [Fact]
         public void UnknownCabinetStyleIsRefused()
         {

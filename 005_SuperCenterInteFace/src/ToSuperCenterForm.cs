@@ -103,7 +103,7 @@ namespace SuperCenterInteFace
             }
             else
             {
-                ds.Tables.Add(submitDs.Tables["F_Project_Tree"].Clone());
+                ds.Tables.Add(new DataTable("T_Project_Tree"));
             }
             return ds;
         }
@@ -125,7 +125,7 @@ namespace SuperCenterInteFace
             }
             else
             {
-                ds.Tables.Add(submitDs.Tables["T_BOM"].Clone());
+                ds.Tables.Add(new DataTable("T_BOM"));
             }
             return ds;
         }
@@ -146,7 +146,7 @@ namespace SuperCenterInteFace
             }
             else
             {
-                ds.Tables.Add(submitDs.Tables["T_BOM"].Clone());
+                ds.Tables.Add(new DataTable("T_BOM"));
             }
             return ds;
         }
@@ -163,7 +163,7 @@ namespace SuperCenterInteFace
                 ds.Tables.Add(dt.Copy());
                 return ds;
             }
-            else
+            else if (submitDs.Tables.Contains("T_BOM"))
             {
                 ds.Tables.Add(submitDs.Tables["T_BOM"].Clone());
             }
@@ -209,7 +209,7 @@ namespace SuperCenterInteFace
             }
             else
             {
-                ds.Tables.Add(submitDs.Tables["T_Project_Tree"].Clone());
+                ds.Tables.Add(new DataTable("T_Project_Tree"));
                 return ds;
             }
         }

@@ -315,7 +315,7 @@ namespace Velnera.Common
 					this.uniformLoginUserControl1.circularProgress1.IsRunning = true;
 					this.uniformLoginUserControl1.circularProgress1.Visible = true;
 
-					myBbackgroundWorker.RunWorkerAsync();
+					myBbackgroundWorker.RunWorkerAsync(new string[] { this.uniformLoginUserControl1.txtTenantName.Text, this.uniformLoginUserControl1.txtUserName.Text, this.uniformLoginUserControl1.txtPassword.Text });
 				}
 				else
 				{
@@ -388,12 +388,13 @@ namespace Velnera.Common
 			BackgroundWorker backgroundWorker = (BackgroundWorker)sender;
 			if (!backgroundWorker.CancellationPending)
 			{
+				string[] texts = (string[])e.Argument;
 				string str = "";
 				if (this._isCompanyUser)
 				{
-					str = this.uniformLoginUserControl1.txtTenantName.Text;
+					str = texts[0];
 				}
-				this.dlResult = this.m_DataLayer.NewLogin(str, this.uniformLoginUserControl1.txtUserName.Text, this.uniformLoginUserControl1.txtPassword.Text);
+				this.dlResult = this.m_DataLayer.NewLogin(str, texts[1], texts[2]);
 			}
 		}
 
