@@ -470,6 +470,9 @@ namespace SuperCenter.Tests
             WaitForList(import);
             Assert.True(Get<Bar>(list, "bar1").Enabled);
             Assert.True(Get<PanelEx>(list, "panelEx1").Enabled);
+            Assert.False(list.superGridControl1.PrimaryGrid.Header.Visible);
+            Assert.Equal(eWizardButtonState.True, Get<WizardPage>(import, "wizardPage2").NextButtonEnabled);
+            Assert.Equal(eWizardButtonState.True, Get<WizardPage>(import, "wizardPage2").HelpButtonEnabled);
         }
     }
 }

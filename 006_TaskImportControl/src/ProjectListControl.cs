@@ -238,7 +238,9 @@ namespace TaskImportControl
                 e.Result = true;
             }
             catch
-            { }
+            {
+                MyMessageBox1.MessageBoxShowError("获取任务数据失败！");
+            }
         }
         /// <summary>
         /// 绑定数据放入DataGridView中
@@ -310,8 +312,12 @@ namespace TaskImportControl
                 }
                 else
                 {
-                    // A failed load binds nothing but gives paging and filters back for a retry.
+                    // A failed load binds nothing but drops the loading header and gives paging,
+                    // filters and the other tools back for a retry.
+                    this.superGridControl1.PrimaryGrid.Header.Visible = false;
                     SetControlEnabled(true);
+                    if (SetButtonEnabled != null)
+                    { SetButtonEnabled(null, null); }
                 }
             }
             catch
@@ -512,8 +518,9 @@ namespace TaskImportControl
             // through _sortColumn and _sortType.
             e.Cancel = true;
 
-            // Columns with no Tag (serial number and ID) cannot be sorted.
-            if (e.GridColumn.Tag == null || string.IsNullOrEmpty(e.GridColumn.Tag.ToString()))
+            // Columns with no Tag (serial number and ID) cannot be sorted, nor any column while a
+            // load runs, since ShowTaskList4Page would drop that reload.
+            if (e.GridColumn.Tag == null || string.IsNullOrEmpty(e.GridColumn.Tag.ToString()) || backgroundWorker1.IsBusy)
             {
                 return;
             }
