@@ -301,6 +301,35 @@ namespace SuperCenter.Tests
         }
 
         [Fact]
+        public void AttachmentConflictShowsItsParentAgainstTheParentsServerRow()
+        {
+            using (ToSuperCenterForm form = Show(Form(true, sample =>
+            {
+                // 进线柜: the 手车推进机构 under 真空断路器 changed on the centre and is edited here too.
+                DataRow changed = LocalBom(sample, 2, "手车推进机构");
+                changed["F_Numbers"] = 3;
+                changed["F_MD5"] = BomDTO.GetMD5(changed);
+                changed["F_Numbers"] = 2;
+                // 出线柜: a second 分励脱扣器 under 框架断路器, since removed on the centre, is edited here.
+                DataRow removed = sample.Tables["T_BOM"].Rows.Add(LocalBom(sample, 5, "分励脱扣器").ItemArray);
+                removed["F_BOM_ID"] = Guid.NewGuid();
+                removed["F_MD5"] = BomDTO.GetMD5(removed);
+                removed["F_Numbers"] = 2;
+            })))
+            {
+                Assert.Empty(_boxes);
+                foreach (string cabinet in new[] { "进线柜", "出线柜" })
+                {
+                    Node conflict = Category(Find(Root(form), cabinet), "conflict").Nodes.Cast<Node>().Single();
+                    Node mine = conflict.Nodes[0], previous = conflict.Nodes[1];
+                    Assert.Equal(cabinet == "进线柜" ? "真空断路器" : "框架断路器", mine.Cells[1].Text);
+                    Assert.Equal(mine.Cells[1].Text, previous.Cells[1].Text);
+                    Assert.Equal("<font color='red'>有</font>", mine.Cells[15].Text);
+                }
+            }
+        }
+
+        [Fact]
         public void SummaryMergesByModelAndFilters()
         {
             using (ToSuperCenterForm form = Show(Form(false)))

@@ -752,7 +752,8 @@ namespace TaskImportControl
                 this.advTree1.Enabled = false;
                 this.circularProgress1.Visible = true;
                 this.circularProgress1.IsRunning = true;
-                this.backgroundWorker2.RunWorkerAsync();
+                // The remark is read here, on the control's thread, and handed to the worker.
+                this.backgroundWorker2.RunWorkerAsync(this.textBoxX1.Text);
             }
         }
         private bool HasCabinetNodeChecked(Node parent)
@@ -826,7 +827,7 @@ namespace TaskImportControl
                 {
                     newRow["F_Submit_From"] = 0;
                 }
-                newRow["F_Remark"] = this.textBoxX1.Text;
+                newRow["F_Remark"] = e.Argument;
                 newRow["F_BOM_XML"] = BomDTO.DataTable2Xml(dsBom.Tables[0]);
 
 
@@ -1386,6 +1387,11 @@ namespace TaskImportControl
                             }
                         }
 
+                        // The parent is shown against its own server row, which myserver lacks
+                        // when only attachments conflict; with no such row the server removed it.
+                        DataRow[] serverParentDrs = dtBOMNet.Select("F_BOM_ID='" + parentDr["F_BOM_ID"].ToString() + "'");
+                        isDelete = isDelete || serverParentDrs.Length == 0;
+
                         Node conflictN = new Node(string.Concat("冲突", index));
                         conflictN.Expanded = true;
                         AddNodesColumns(conflictN, true, false);
@@ -1399,7 +1405,7 @@ namespace TaskImportControl
                         // The local option is compared against the server version of the parent,
                         // or against itself when the server removed the parent. Only real
                         // differences are marked red.
-                        SetConflictNode(localN, parentDr, isDelete ? parentDr : myserver[myserver.Count - 1], false, flag);
+                        SetConflictNode(localN, parentDr, isDelete ? parentDr : serverParentDrs[0], false, flag);
                         conflictN.Nodes.Add(localN);
 
                         Node newserverN = new Node("上一版");
@@ -1412,7 +1418,7 @@ namespace TaskImportControl
                         newserverN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
                         // When the server removed the parent, the server option is struck through
                         // and drawn from the local row, since no server row exists.
-                        SetConflictNode(newserverN, isDelete ? parentDr : myserver[myserver.Count - 1], parentDr, isDelete, flag);
+                        SetConflictNode(newserverN, isDelete ? parentDr : serverParentDrs[0], parentDr, isDelete, flag);
                         conflictN.Nodes.Add(newserverN);
 
                         parentN.Nodes.Add(conflictN);
