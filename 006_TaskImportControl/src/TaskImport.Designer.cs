@@ -13,6 +13,11 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 {
 	private void chxxMerge_CheckedChanged(System.Object sender, System.EventArgs e)
 	{
+		// Only checking it locks the fields; unchecking comes with checking chxxNew, which frees them.
+		if (!this.chxxMerge.Checked)
+		{
+			return;
+		}
 		this.txtName.Enabled = false;
 		this.txtQuotationTime.Enabled = false;
 		this.txtCustomContact.Enabled = false;

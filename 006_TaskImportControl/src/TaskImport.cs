@@ -520,6 +520,11 @@ namespace TaskImportControl
 
         private void chxxNew_CheckedChanged(object sender, EventArgs e)
         {
+            // Only checking it frees the fields; unchecking comes with checking chxxMerge.
+            if (!chxxNew.Checked)
+            {
+                return;
+            }
             txtName.Enabled = true;
             txtQuotationTime.Enabled = true;
             txtCustomContact.Enabled = true;

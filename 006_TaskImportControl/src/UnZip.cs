@@ -15,6 +15,7 @@ namespace TaskImportControl
                 Decompressedstream = new GZipStream(ms, CompressionMode.Decompress);
                 byte[] DecompressBuffer = null;
                 DecompressBuffer = EtractBytesFormStream(Decompressedstream, data.Length);
+                Decompressedstream.Close();
                 return DecompressBuffer;
             }
             catch
