@@ -156,6 +156,14 @@ namespace SuperCenter.Tests
                 Assert.Equal(start, picker.DateTimeEnd.MinDate);
                 Assert.Equal(end, picker.DateTimeStart.MaxDate);
                 Assert.Equal(2, changed);
+
+                // The host sets the dates through the public properties.
+                picker.DtStartValue = start.AddDays(-1);
+                picker.DtEndValue = end.AddDays(1);
+                Assert.Equal(start.AddDays(-1), picker.DtStartValue);
+                Assert.Equal(end.AddDays(1), picker.DtEndValue);
+                Assert.Equal(end.AddDays(1), picker.DateTimeStart.MaxDate);
+                Assert.Equal(4, changed);
             }
         }
 
@@ -272,6 +280,8 @@ namespace SuperCenter.Tests
             Assert.Equal(today + "00000043", OtherUtils.GetSerialNumber(today + "00000042"));
             Assert.Equal(today + "00000001", OtherUtils.GetSerialNumber("2001010100000042"));
             Assert.Equal(today + "00000043", OtherUtils.GetSerialNumber("yyyyMMdd", 8, today + "00000042"));
+            Assert.Equal(today + "0043", OtherUtils.GetSerialNumber("yyyyMMdd", 4, today + "0042"));
+            Assert.Equal(today + "0001", OtherUtils.GetSerialNumber("yyyyMMdd", 4, "0"));
         }
 
         [Fact]
@@ -325,6 +335,31 @@ namespace SuperCenter.Tests
                 listener.Close();
             }
             Assert.Equal("", OtherUtils.GetResponse(url + "login", "POST", "user=a"));
+        }
+
+        [Fact]
+        public void OpenWebSite_WithoutInternetExplorer_OpensTheDefaultBrowserQuietly()
+        {
+            // The default browser is /usr/bin/touch, so opening a file's path creates that file.
+            string page = Path.Combine(NewFolder(), "page.html");
+            const string path = "http\\shell\\open\\command";
+            RegistryKey existing = Registry.ClassesRoot.OpenSubKey(path);
+            object saved = existing == null ? null : existing.GetValue("");
+            try
+            {
+                using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(path)) key.SetValue("", "\"/usr/bin/touch\" \"%1\"");
+                OtherUtils.OpenWebSite(page);
+                var until = DateTime.Now.AddSeconds(10);
+                while (!File.Exists(page) && DateTime.Now < until) Thread.Sleep(50);
+                Assert.True(File.Exists(page));
+            }
+            finally
+            {
+                if (saved != null)
+                    using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(path)) key.SetValue("", saved);
+                else
+                    Registry.ClassesRoot.DeleteSubKeyTree("http", false);
+            }
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace Velnera.Utils
         /// <returns>bool type</returns>
         public static bool KeyStateNumLock_IsOpen()
         {
-            bool lockState = (GetKeyState(VK_NUMLOCK) & 0xffff) != 0;
+            bool lockState = (GetKeyState(VK_NUMLOCK) & 1) != 0;
             return lockState;
         }
 
@@ -45,7 +45,7 @@ namespace Velnera.Utils
         /// <returns>bool type</returns>
         public static bool KeyStateCapsLock_IsOpen()
         {
-            bool lockState = (GetKeyState(VK_CAPITAL) & 0xffff) != 0;
+            bool lockState = (GetKeyState(VK_CAPITAL) & 1) != 0;
             return lockState;
         }
 
@@ -55,7 +55,7 @@ namespace Velnera.Utils
         /// <returns>bool type</returns>
         public static bool KeyStateScrollLock_IsOpen()
         {
-            bool lockState = (GetKeyState(VK_SCROLL) & 0xffff) != 0;
+            bool lockState = (GetKeyState(VK_SCROLL) & 1) != 0;
             return lockState;
         }
 
@@ -89,6 +89,9 @@ namespace Velnera.Utils
         [DllImport("imm32.dll")]
         internal static extern int ImmSimulateHotKey(IntPtr hwnd, int lngHotkey);
 
+        [DllImport("imm32.dll")]
+        internal static extern bool ImmReleaseContext(IntPtr hwnd, IntPtr himc);
+
         /// <summary>
         /// 输入模式为IME_CHINESE
         /// </summary>
@@ -109,6 +112,7 @@ namespace Velnera.Utils
                         ImmSimulateHotKey(hwnd, IME_CHINESE_TOGGLE);
                 }
             }
+            ImmReleaseContext(hwnd, HIme);
         }
         #endregion
 
@@ -149,6 +153,7 @@ namespace Velnera.Utils
             {
                 Ping ping = new Ping();
                 PingReply pr = ping.Send("114.114.114.114");
+                ping.Dispose();
                 if (pr.Status != IPStatus.Success)
                 {
                     return false;

@@ -24,9 +24,10 @@ namespace Velnera.Utils
             if (!File.Exists(FileName))
                 throw new FileNotFoundException("文件没有被找到");
             Image img1 = null;
+            FileStream MyFileStream = null;
             try
             {
-                FileStream MyFileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read);
+                MyFileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                 BinaryReader MyBinaryReader = new BinaryReader(MyFileStream);
                 MyFileStream.Seek(0xD, SeekOrigin.Begin);
 
@@ -58,7 +59,7 @@ namespace Velnera.Utils
                         bfh.bfSize = 54 + l3;
                     bfh.bfReserved1 = 0;
                     bfh.bfReserved2 = 0;
-                    bfh.bfOffBits = 1078;
+                    bfh.bfOffBits = bfh.bfSize - l3;
 
                     System.IO.MemoryStream MyMemoryStream = new System.IO.MemoryStream();
                     BinaryWriter bw = new BinaryWriter(MyMemoryStream);
@@ -71,12 +72,14 @@ namespace Velnera.Utils
                     bw.Write(bb2);
                     MyMemoryStream.Seek(0, SeekOrigin.Begin);
 
-                    img1 = Image.FromStream(MyMemoryStream);
+                    // A copy, so the image outlives the stream closed below.
+                    using (Image fromStream = Image.FromStream(MyMemoryStream))
+                        img1 = new Bitmap(fromStream);
 
-                    Bitmap newBitmap = new Bitmap((img1.Width) * (500 / img1.Width), (img1.Height) * (300 / img1.Height));
+                    Bitmap newBitmap = new Bitmap(500, 300);
                     Graphics newGraph = System.Drawing.Graphics.FromImage(newBitmap);
                     newGraph.Clear(Color.Transparent);
-                    newGraph.DrawImage(img1, 0, 0, (img1.Width) * (500 / img1.Width), (img1.Height) * (300 / img1.Height));
+                    newGraph.DrawImage(img1, 0, 0, 500, 300);
                     newBitmap.Save(savePath, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                     newGraph.Dispose();
@@ -87,9 +90,14 @@ namespace Velnera.Utils
                 }
                 return img1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw new Exception(ex.Message);
+                throw;
+            }
+            finally
+            {
+                if (MyFileStream != null)
+                    MyFileStream.Close();
             }
         }
     }

@@ -43,7 +43,7 @@ namespace Velnera.Utils
             BinaryFormatter formatter = new BinaryFormatter();//实例化序列化对象，开始序列化  
             MemoryStream ms = new MemoryStream();
             formatter.Serialize(ms, data);
-            return ms.GetBuffer();//获取序列化后的数据  
+            return ms.ToArray();//获取序列化后的数据  
         }
 
         public static object Deserialize(byte[] data)
@@ -117,7 +117,7 @@ namespace Velnera.Utils
         public static string GetIPAddress()
         {
             IPHostEntry ipadrlist = Dns.GetHostEntry(Dns.GetHostName());
-            IPAddress ipadr = ipadrlist.AddressList[0];
+            IPAddress ipadr = ipadrlist.AddressList.FirstOrDefault(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) ?? ipadrlist.AddressList[0];
             return ipadr.ToString();
         }
 
@@ -345,7 +345,9 @@ namespace Velnera.Utils
             using (MemoryStream ms = new MemoryStream(bytes))
             {
                 ms.Write(bytes, 0, bytes.Length);
-                image = Image.FromStream(ms, true);
+                // A copy, so the image outlives the stream.
+                using (Image fromStream = Image.FromStream(ms, true))
+                    image = new Bitmap(fromStream);
             }
             return image;
         }
@@ -366,7 +368,7 @@ namespace Velnera.Utils
             return DateTime.Now.ToString("yyyyMMdd") + "00000001";
         }
 
-        // 取流水号(指定日期格式+8位序号)
+        // 取流水号(指定日期格式+指定位数序号)
         public static string GetSerialNumber(string formatString, int serialLength, string serialNumber)
         {
             if (serialNumber != "0")
@@ -376,10 +378,10 @@ namespace Velnera.Utils
                 if (datePart == DateTime.Now.ToString(formatString))
                 {
                     number++;
-                    return datePart + number.ToString("00000000");
+                    return datePart + number.ToString(new string('0', serialLength));
                 }
             }
-            return DateTime.Now.ToString(formatString) + "00000001";
+            return DateTime.Now.ToString(formatString) + 1.ToString(new string('0', serialLength));
         }
 
         //POST方法执行body为字典{'str':'aa'} , data为序列化json之后的字符串
@@ -409,6 +411,8 @@ namespace Velnera.Utils
             HttpWebResponse WebResoponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
             StreamReader sr = new StreamReader(WebResoponse.GetResponseStream(), Encoding.Default);
             string completeResult = sr.ReadToEnd();
+            sr.Close();
+            WebResoponse.Close();
             return true;
         }
 
@@ -441,6 +445,8 @@ namespace Velnera.Utils
                 Stream ResponsePhotoStream = response.GetResponseStream();
                 StreamReader ResponseDataSR = new StreamReader(ResponsePhotoStream, encoding1);
                 string phpsessId = ResponseDataSR.ReadToEnd();
+                ResponseDataSR.Close();
+                response.Close();
                 cookieContainers = cc;
                 return phpsessId;
             }
@@ -618,10 +624,9 @@ namespace Velnera.Utils
             {
                 System.Diagnostics.Process.Start(GetIEFilePath(), url);
             }
-            catch (Exception e1)
+            catch (Exception)
             {
                 System.Diagnostics.Process.Start(GetDefaultWebBrowserFilePath(), url);
-                throw e1;
             }
         }
 
@@ -691,6 +696,7 @@ namespace Velnera.Utils
                 var uri = System.Net.WebRequest.DefaultWebProxy.GetProxy(new Uri("http://www.bing.com"));
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
                 System.Net.NetworkInformation.PingReply pr = ping.Send(uri.Host);
+                ping.Dispose();
                 if (pr.Status != System.Net.NetworkInformation.IPStatus.Success) return false;
                 else return true;
             }

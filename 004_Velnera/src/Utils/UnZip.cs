@@ -16,6 +16,7 @@ public class UnZip {
       System.IO.Stream s = null;
       s = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress);
       rtn = EtractBytesFormStream(s, data.Length);
+      s.Close();
       return rtn;
     }
     catch (Exception ex) {
@@ -41,10 +42,10 @@ public class UnZip {
         }
       }
 
-      var extractor = new SevenZip.SevenZipExtractor(new System.IO.MemoryStream(data));
-
-      // Only the first entry is extracted. Position is rewound so callers read from the start.
-      extractor.ExtractFile(0, rtn);
+      using (var extractor = new SevenZip.SevenZipExtractor(new System.IO.MemoryStream(data))) {
+        // Only the first entry is extracted. Position is rewound so callers read from the start.
+        extractor.ExtractFile(0, rtn);
+      }
       rtn.Position = 0;
     }
     catch (Exception e) {

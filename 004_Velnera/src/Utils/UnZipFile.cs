@@ -15,6 +15,7 @@ public class UnZipFile {
   /// </summary>
   public static string unZipFile(System.IO.Stream stream, string fileDir) {
     string retfileName = " ";
+    FileStream streamWriter = null;
     try {
       // 读入需要解压缩的文件
       ZipInputStream zipStream = new ZipInputStream(stream);
@@ -61,7 +62,7 @@ public class UnZipFile {
         if (fileName != String.Empty) {
           // File.Create overwrites an existing file of the same name. The loop copies the current
           // entry in 2048-byte blocks until Read returns 0 at the entry's end.
-          FileStream streamWriter = File.Create(DirPath + "\\" + fileName);
+          streamWriter = File.Create(DirPath + "\\" + fileName);
 
           int size = 2048;
           byte[] data = new byte[2048];
@@ -83,6 +84,12 @@ public class UnZipFile {
     }
     catch (Exception e) {
       return "1; " + e.Message;
+    }
+    finally {
+      // Closes what an error left open; closing again after success does no harm.
+      if (streamWriter != null)
+        streamWriter.Close();
+      stream.Close();
     }
   }
 

@@ -17,12 +17,12 @@ namespace Velnera.Utils.Components
         public DateTime DtStartValue
         {
             get { return this.DateTimeStart.Value.Date; }
-            set { dtStartValue = value; }
+            set { this.DateTimeStart.Value = value; }
         }
         public DateTime DtEndValue
         {
             get { return this.DateTimeEnd.Value.Date; }
-            set { dtEndValue = value; }
+            set { this.DateTimeEnd.Value = value; }
         }
         public int comBoxExQuickValue = 3;
 
