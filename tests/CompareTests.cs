@@ -13,6 +13,7 @@ using CompareSuperCenter;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Velnera.Common;
+using Velnera.Common.DTO;
 using Velnera.Utils;
 using Xunit;
 
@@ -355,6 +356,135 @@ namespace SuperCenter.Tests
                 Assert.Equal(new object[] { "开关柜柜体", "KYN28A-12", "1面", "22000.00", "本厂", "KYN28A-12", "王工", "2024-03-12 15:30:00" }, row.ItemArray);
             }
             finally { form.Close(); }
+        }
+
+        /// <summary>Drops a centre node on a project node as the tree's drag does, and waits for the copy.</summary>
+        private static void Drop(frmCompareSuperCenter form, Node node, Node parent)
+        {
+            Call(form, "advTreeProject_BeforeNodeDrop", Left(form), new TreeDragDropEventArgs(node, parent));
+            Pump(() => form.Enabled);
+        }
+
+        [Fact]
+        public void DragFromTheCentreCopiesIntoTheProjectTree()
+        {
+            List<double> projectPrices = new List<double>();
+            List<string> treePrices = new List<string>();
+            List<ProjectTreeDTO> inserted = new List<ProjectTreeDTO>();
+            frmCompareSuperCenter form = Open(false, ProjectId, f =>
+            {
+                f.ProjectInfoUpdatePriceEvent += dto => projectPrices.Add(dto.F_Price);
+                f.ProjectTreeUpdatePriceEvent += dto => treePrices.Add(dto.F_ProjectTree_ID);
+                f.InsertProjectTreeEvent += dto => { inserted.Add(dto); return 1; };
+            });
+            bool checks = Control.CheckForIllegalCrossThreadCalls;
+            try
+            {
+                // as under a debugger: a tree changed off the UI thread throws
+                Control.CheckForIllegalCrossThreadCalls = true;
+                // a blank padding row is refused
+                Node blank = At(Right(form), "1#配电室", "进线柜").Nodes.Cast<Node>().First(n => n.Text == "");
+                TreeDragFeedbackEventArgs feedback = new TreeDragFeedbackEventArgs(blank, At(Left(form), "1#配电室", "进线柜"));
+                Call(form, "advTreeProject_NodeDragFeedback", Left(form), feedback);
+                Assert.False(feedback.AllowDrop);
+                Node meter = At(Left(form), "1#配电室", "计量柜");
+                Drop(form, At(Right(form), "1#配电室", "进线柜", "带电显示器"), meter);
+                Assert.Contains("带电显示器", meter.Nodes.Cast<Node>().Select(n => n.Text));
+                Assert.Single(form.InputDataSource.Tables["T_BOM"].Select("F_ProjectTree_ID='" + meter.DataKey + "' and F_Name='带电显示器'"));
+                // the project total goes to the project record
+                Assert.Equal(new[] { 230650.0 }, projectPrices);
+                Assert.DoesNotContain(ProjectId, treePrices);
+                Drop(form, At(Right(form), "母联柜"), Left(form).Nodes[0]);
+                Assert.False(inserted.Single().F_IsFolder);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = checks;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteRefreshesWithoutACentreCabinetAndWithTheRootSelected()
+        {
+            frmCompareSuperCenter form = Start(false, Guid.NewGuid().ToString());
+            try
+            {
+                Task<bool> info = Answer("未能获取到项目信息，请稍后再试！", DialogResult.OK);
+                Load(form);
+                Assert.True(info.Result);
+                foreach (string name in new[] { "带电显示器", "温湿度控制器" })
+                {
+                    Click(Left(form), At(Left(form), "1#配电室", "进线柜", name));
+                    // the second time the project root is selected too, as a ctrl-click adds it
+                    if (name == "温湿度控制器") Left(form).SelectedNodes.Add(Left(form).Nodes[0]);
+                    Task<bool> question = Answer("确定要删除选中的节点吗?", DialogResult.Yes);
+                    ClickMenu(form, "menuDelete");
+                    Assert.True(question.Result);
+                    Assert.Empty(Boms(form.InputDataSource, name));
+                    Assert.DoesNotContain(name, At(Left(form), "1#配电室", "进线柜").Nodes.Cast<Node>().Select(n => n.Text));
+                }
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void CentreTreeLeavesOutRowsUnderALayerAndCountsASetOnce()
+        {
+            const string Meter = "40000000-0000-0000-0000-000000000003", Layer = "40000000-0000-0000-0000-000000000011";
+            using (frmCompareSuperCenter form = Open(false, ProjectId, f =>
+            {
+                DataTable tree = f.InputDataSource.Tables["T_Project_Tree"];
+                tree.Rows.Add(Layer, Meter, "第1层", null, null, null, null, 4, 101, 1, 0);
+                tree.Rows.Add("40000000-0000-0000-0000-000000000012", Layer, "隔板", null, null, null, null, 1, 101, 1, 0);
+            }))
+            {
+                // the row under the layer is left out, and the rest of the tree is built
+                Assert.Empty(At(Right(form), "1#配电室", "计量柜", "第1层").Nodes);
+                Assert.NotNull(At(Right(form), "2#配电室", "电容补偿柜"));
+                // 真空断路器 × 2 with its attachment is one set of 2 × 15000 + 950
+                DataRow version = Get<DataSet>(form, "_dsDsBomListAllVersion").Tables[0].Select("F_ProjectTree_ID='" + Cabinet + "'", "F_Is_Current desc,F_Submit_Time desc")[0];
+                string xml = version["F_BOM_XML"].ToString().Replace("F_Numbers=\"1\" F_TotalPrice=\"18000\"", "F_Numbers=\"2\" F_TotalPrice=\"18000\"");
+                Node cabinet = At(Right(form), "1#配电室", "进线柜");
+                cabinet.Nodes.Clear();
+                Call(form, "setTreeNode", cabinet, xml);
+                Assert.Equal("30950.00", At(Right(form), "1#配电室", "进线柜", "真空断路器").Cells[4].Text);
+                Assert.Equal("60780.00", cabinet.Cells[4].Text);
+            }
+        }
+
+        [Fact]
+        public void RightPopupsKeepADecimalQuantityAndPassOverRowsMissingOnTheLeft()
+        {
+            frmCompareSuperCenter form = Open(false);
+            try
+            {
+                Node arrester = At(Right(form), "1#配电室", "进线柜", "避雷器");
+                // the centre's quantity 1.5
+                arrester.Cells[2].Text = "1.5只";
+                Click(Right(form), arrester);
+                ClickMenu(form, "menuAdd");
+                DataRow added = Boms(form.InputDataSource, "避雷器").Single();
+                Assert.Equal(1.5, Convert.ToDouble(added["F_Numbers"]));
+                Assert.Equal("只", added["F_Unit"]);
+                // with 1#配电室's cabinets gone from the project tree an update has nothing to replace
+                At(Left(form), "1#配电室").Nodes.Clear();
+                Click(Right(form), At(Right(form), "1#配电室", "进线柜", "电流互感器"));
+                ClickMenu(form, "menuUpdate");
+                Assert.Equal(4.0, Convert.ToDouble(Boms(form.InputDataSource, "电流互感器").Single()["F_Numbers"]));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void TotalsKeepToTheTypeAsked()
+        {
+            using (frmCompareSuperCenter form = new frmCompareSuperCenter())
+            {
+                form.InputDataSource = SampleProject();
+                Func<string, object> total = type => ((DataSet)typeof(frmCompareSuperCenter).GetMethod("GetTotalBoms2", Any).Invoke(form, new object[] { Cabinet, type })).Tables[0].Rows[0]["F_SumTotalPrice"];
+                Assert.Equal(new object[] { 45670.0, 17080.0, 5120.0, 22000.0 }, new[] { "all", "primary", "secondary", "Cabinet" }.Select(total));
+            }
         }
 
         private static DataSet Rows(DataTable table, string filter)

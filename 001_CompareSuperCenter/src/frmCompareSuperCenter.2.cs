@@ -86,9 +86,10 @@ namespace CompareSuperCenter
                         node1.Nodes.Add(node3);
                     }
 
-                    // The set count defaults to the main product's quantity, but a remark of the
-                    // form "text≌n" replaces it with n and shows "text" in the model column.
+                    // The quantity shown is the main product's, and the set is counted once; a remark
+                    // of the form "text≌n" shows n sets and "text" in the model column.
                     double tmpNumber = DoubleParse(dr["F_Numbers"].ToString());
+                    double setCount = 1;
                     if (!string.IsNullOrEmpty(dr["F_Remark"].ToString()))
                     {
                         string[] strTmpArr = dr["F_Remark"].ToString().Split('≌');
@@ -97,6 +98,7 @@ namespace CompareSuperCenter
                             // This is double.Parse rather than DoubleParse, so a non-numeric value
                             // after '≌' throws here instead of becoming 0.
                             tmpNumber = double.Parse(strTmpArr[1]);
+                            setCount = tmpNumber;
                         }
                         node1.Cells[1].Text = strTmpArr[0].ToString(); //型号
                     }
@@ -108,9 +110,8 @@ namespace CompareSuperCenter
                     node1.Cells[2].Text = tmpNumber.ToString() + dr["F_Unit"]; //数量
                     node1.Cells[4].Text = StringUtils.ConvertDouble(supPrice);
                     // The total adds set count times set price; with the example above and a
-                    // remark "X≌3" that is 3 × 140 = 420. The main product's own quantity is
-                    // therefore applied in both factors.
-                    totalPrice += tmpNumber*supPrice;
+                    // remark "X≌3" that is 3 × 140 = 420, and with no remark 140.
+                    totalPrice += setCount*supPrice;
                 }
             }
 
@@ -445,7 +446,7 @@ namespace CompareSuperCenter
                             case CabinetStyle.SchoolNetCabinet:
                             case CabinetStyle.AdPromotionWall:
                             case CabinetStyle.AdPromotionCounter:
-                                if (advTreeProject.SelectedNode == null)
+                                if (_openType == "0" && advTreeProject.SelectedNode == null)
                                 {
                                     advTreeProject.SelectedNode = node;
                                 }
@@ -511,6 +512,13 @@ namespace CompareSuperCenter
                             curNode.Nodes.Add(node);
                         }
                         break;
+                }
+
+                // A row that no case above takes, such as one under a drawer, is left out, as the
+                // project tree leaves it out.
+                if (node.Tag == null)
+                {
+                    continue;
                 }
 
                 // Four more blank cells are added so each node has cells up to the operator and

@@ -107,10 +107,10 @@ namespace CompareSuperCenter
         /// </summary>
         public void MenuTimer()
         {
-            // A new timer replaces the old reference on every call.
+            // The last timer is disposed, so it no longer fires, and a new one replaces it.
             if (menuCloseTimer != null)
             {
-                menuCloseTimer = null;
+                menuCloseTimer.Dispose();
             }
 
             menuCloseTimer = new System.Timers.Timer(5000);
@@ -1015,7 +1015,7 @@ namespace CompareSuperCenter
                 return;
             }
             //工程文件树禁止DROP
-            if (e.DragNode.Tag.ToString().ToLower() == "root")
+            if (e.DragNode.Tag != null && e.DragNode.Tag.ToString().ToLower() == "root")
             {
                 e.AllowDrop = false;
                 return;

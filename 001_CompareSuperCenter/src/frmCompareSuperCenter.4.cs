@@ -8,6 +8,7 @@ using DevComponents.DotNetBar;
 using log4net;
 using System.Windows.Forms;
 using Velnera.Common.DTO;
+using MyMessageBox1 = TaskImportControl.MyMessageBox1;
 namespace CompareSuperCenter
 {
     public partial class frmCompareSuperCenter : DevComponents.DotNetBar.Office2007Form
@@ -19,11 +20,21 @@ namespace CompareSuperCenter
             // gets the same addedPrice added to its own cell-4 price.
             if (newParentNode != null)
             {
-                // Every node this walk reaches, the root included, is written through the
-                // project-tree price update, with its DataKey parsed as a Guid.
+                // The root's price goes to the project record and every other node's price to
+                // the project-tree record, as in UpdatePrice2.
                 ProjectTreeDTO dto = new ProjectTreeDTO(new Guid(newParentNode.DataKey.ToString()));
                 dto.F_Price = addedPrice + GetNodePrice(newParentNode);
-                ProjectTreeUpdatePrice(dto);
+                if (newParentNode.Tag.ToString() == "root")
+                {
+                    ProjectInfoDTO projectDto = new ProjectInfoDTO();
+                    projectDto.F_Project_ID = newParentNode.DataKey.ToString();
+                    projectDto.F_Price = dto.F_Price;
+                    ProjectInfoUpdatePrice(projectDto);
+                }
+                else
+                {
+                    ProjectTreeUpdatePrice(dto);
+                }
                 newParentNode.Cells[4].Text = dto.F_Price.ToString();
 
                 // The same addedPrice goes up unchanged, so a child worth 100 raises every
@@ -189,7 +200,7 @@ namespace CompareSuperCenter
                             Guid.NewGuid(),                                     //主键GUID
                             node.Text,                                          //F_Nameg 文件名
                             new Guid(newParentNode.DataKey.ToString()), //父节子节点GUID
-                            true,                                               //值为true的文件夹；值为false的橱柜
+                            false,                                              //值为true的文件夹；值为false的橱柜
                             "",               //F_Remark  备注
                             1,      //F_IsValid  是否有效
                             GetNodePrice(node),  //F_Price 价格    
@@ -709,8 +720,9 @@ namespace CompareSuperCenter
         }
 
         /// <summary>
-        /// Runs DragNode on the worker thread. On an exception the error is logged and progress 0
-        /// is reported; the ProgressChanged handler does nothing with it.
+        /// Runs DragNode on the UI thread through Invoke, as it reads and adds tree nodes. On an
+        /// exception the error is logged, the price to add is cleared and progress 0 is reported
+        /// with the message, which the ProgressChanged handler shows.
         /// </summary>
         private void backgroundWorkerCopyNode_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -718,23 +730,25 @@ namespace CompareSuperCenter
             {
                 if (e.Argument != null)
                 {
-                    DragNode((DevComponents.AdvTree.TreeDragDropEventArgs)e.Argument);
+                    this.Invoke((MethodInvoker)delegate { DragNode((DevComponents.AdvTree.TreeDragDropEventArgs)e.Argument); });
                 }
             }
             catch (Exception ee)
             {
                 log.Error(null, ee);
-                this.backgroundWorkerCopyNode.ReportProgress(0);
+                InitializeDragNode();
+                this.backgroundWorkerCopyNode.ReportProgress(0, ee.Message);
             }
         }
 
         private void backgroundWorkerCopyNode_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            MyMessageBox1.MessageBoxShowError(e.UserState.ToString());
         }
 
         private void backgroundWorkerCopyNode_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This runs even after DragNode failed, using whatever scm fields were last set. The
+            // After a failed copy DoWork has cleared the scm fields, so nothing is added. The
             // form is enabled again here in every case.
             UpdateNodePrice(scmNewParentNode, scmAddedPrice);
             this.Enabled = true;
@@ -754,9 +768,8 @@ namespace CompareSuperCenter
             return price;
         }
         /// <summary>
-        /// Keeps only the digit characters of cell 2 and parses them, so "12件" gives 12. A decimal
-        /// point is dropped as well, so "1.5m" gives 15. With no digits the parse fails and the
-        /// result stays 0.
+        /// Keeps only the digits and the decimal point of cell 2 and parses them, so "12件" gives 12
+        /// and "1.5m" gives 1.5. With no digits the parse fails and the result stays 0.
         /// </summary>
         private double GetNodeNumber(DevComponents.AdvTree.Node node)
         {
@@ -768,7 +781,7 @@ namespace CompareSuperCenter
                 string strTemp = "";
                 foreach (char c in nodeNumbers)
                 {
-                    if (Char.IsNumber(c))
+                    if (Char.IsNumber(c) || c == '.')
                         strTemp += c.ToString();
                 }
                 double.TryParse(strTemp, out numbers);
@@ -776,8 +789,8 @@ namespace CompareSuperCenter
             return numbers;
         }
         /// <summary>
-        /// The counterpart of GetNodeNumber: every non-digit character of cell 2 is kept as the
-        /// unit, so "12件" gives "件". A decimal point ends up in the unit text.
+        /// The counterpart of GetNodeNumber: every character of cell 2 but the digits and the
+        /// decimal point is kept as the unit, so "12件" and "1.5件" give "件".
         /// </summary>
         private string GetNodeUnit(DevComponents.AdvTree.Node node)
         {
@@ -787,7 +800,7 @@ namespace CompareSuperCenter
                 string nodeNumbers = node.Cells[2].Text.ToString();
                 foreach (char c in nodeNumbers)
                 {
-                    if (Char.IsNumber(c))
+                    if (Char.IsNumber(c) || c == '.')
                         continue;
                     else
                         unit += c.ToString();

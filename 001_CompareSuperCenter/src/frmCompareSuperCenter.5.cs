@@ -18,15 +18,15 @@ namespace CompareSuperCenter
                     private void btnItemDelete_Click(object sender, EventArgs e)
         {
             NodeCollection Nodes = advTreeProject.SelectedNodes;
-            Node ParentNode = new DevComponents.AdvTree.Node();
+            Node ParentNode = null;
             if (Nodes.Count < 1) { return; }
             if (MyMessageBox1.MessageBoxShowQuestion("确定要删除选中的节点吗?")== DialogResult.No) { return; }
             // Each selected node is deleted and then its parent's totals are recomputed inside the
-            // loop, so ParentNode ends up as the parent of the last selected node only; the
-            // refresh below covers that one parent.
+            // loop, so ParentNode ends up as the parent of the last selected node that has one (the
+            // project root has none); the refresh below covers that one parent.
             foreach (Node node in Nodes)
             {
-                ParentNode = node.Parent;
+                ParentNode = node.Parent ?? ParentNode;
                 if (node.Tag.ToString().ToLower() == "product")
                 {
                     // For a product, its own BOM row and then its unnamed child rows are deleted;
@@ -50,20 +50,24 @@ namespace CompareSuperCenter
                 GetNodePrice(node);
                 GetNodeNumber(node);
 
-                UpdateParentPrice(ParentNode);
+                if (ParentNode != null) UpdateParentPrice(ParentNode);
             }
 
             //刷新父亲节点
+            if (ParentNode == null) { return; }
             ParentNode.Nodes.Clear();
             // The parent's children are rebuilt from the data source so the tree shows the state
             // after the deletions.
             LoadBomTree(ParentNode.DataKey.ToString(), ParentNode);
 
             // The central tree node is matched by the same data key, so both trees must use the
-            // same IDs for the comparison to line up.
+            // same IDs for the comparison to line up; without a match there is nothing to compare.
             Node SCnode = advTreeSCenter.FindNodeByDataKey(ParentNode.DataKey.ToString());
-            RemoveEmptySubNode(SCnode);
-            CompareNode(ParentNode, SCnode);
+            if (SCnode != null)
+            {
+                RemoveEmptySubNode(SCnode);
+                CompareNode(ParentNode, SCnode);
+            }
         }
 
         /// <summary>
@@ -150,9 +154,8 @@ namespace CompareSuperCenter
                 else
                 {
 
-                    // symNode is null here once a previous level was missing, so a path that
-                    // leaves the tree partway throws instead of returning null.
-                    if (symNode.Nodes.Count >= (list[i] + 1))
+                    // Once a previous level was missing symNode stays null down to the end.
+                    if (symNode != null && symNode.Nodes.Count >= (list[i] + 1))
                     {
                         symNode = symNode.Nodes[list[i]];
 
@@ -533,16 +536,15 @@ namespace CompareSuperCenter
                 default:
                     { break; }
             }
-            string s = "F_ProjectTree_ID = '" + F_ProjectTree_ID + "'";
-            if (string.IsNullOrEmpty(appr))
+            string s = "F_ProjectTree_ID = '" + F_ProjectTree_ID.Replace("'", "''") + "'";
+            if (!string.IsNullOrEmpty(appr))
             {
                  s += appr;
             }
            
             
-            // The selection uses only the folder ID, so the type filter built into appr and s
-            // above has no effect on which rows are summed.
-            DataRow[] drs = InputDataSource.Tables["T_BOM"].Select("F_ProjectTree_ID='" + F_ProjectTree_ID.Replace("'", "''") + "'");
+            // The selection takes the folder ID and the type filter built into appr.
+            DataRow[] drs = InputDataSource.Tables["T_BOM"].Select(s);
 
             double Price = 0, CostPrice = 0;
             double price = 0;

@@ -461,7 +461,7 @@ namespace CompareSuperCenter
 
                                 break;
                             case CabinetStyle.Folder:
-                                node.Tag = CabinetStyle.Folder.ToString();
+                                node.Tag = "folder";
                                 node.Image = Resource.FolderClosed_16.GetThumbnailImage(16, 16, myCallback, IntPtr.Zero);
                                 node.ImageExpanded = Resource.FolderOpen_16.GetThumbnailImage(16, 16, myCallback, IntPtr.Zero);
 
@@ -592,8 +592,8 @@ namespace CompareSuperCenter
             cell.StyleNormal = _RightAlignFileSizeStyle;
             node.Cells.Add(cell);
 
-            // When F_Cost_Price is empty, price is not reset, so the cost cell repeats the market
-            // price parsed above instead of showing 0.
+            // When F_Cost_Price is empty the cost cell shows 0.
+            price = 0;
             if (!string.IsNullOrEmpty(rowBom["F_Cost_Price"].ToString()))
             {
                 price = double.Parse(rowBom["F_Cost_Price"].ToString());
