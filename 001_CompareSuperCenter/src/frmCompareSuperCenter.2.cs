@@ -349,7 +349,7 @@ namespace CompareSuperCenter
 
             for (int i = 0; i < dsProject.Tables[0].Rows.Count; i++)
             {
-                DataRow dr = dsProject.Tables[0].Rows[i];
+                DataRow dr = dsProject.Tables[0].DefaultView[i].Row;
 
                 DevComponents.AdvTree.Node node = new DevComponents.AdvTree.Node(dr["F_Name"].ToString());
                 node.Style = elementStyle1;

@@ -401,7 +401,7 @@ namespace CompareSuperCenter
             dsTree.Tables[0].DefaultView.Sort = "F_Name asc";
             for (int i = 0; i < dsTree.Tables[0].Rows.Count; i++)
             {
-                DataRow row = dsTree.Tables[0].Rows[i];
+                DataRow row = dsTree.Tables[0].DefaultView[i].Row;
 
                 Node node = new Node(row["F_Name"].ToString());
                 node.Style = elementStyle1;
@@ -693,7 +693,7 @@ namespace CompareSuperCenter
             dsBom.Tables[0].DefaultView.Sort = "F_Name asc,F_Model asc";
             for (int j = 0; j < dsBom.Tables[0].Rows.Count; j++)
             {
-                DataRow rowBom = dsBom.Tables[0].Rows[j];
+                DataRow rowBom = dsBom.Tables[0].DefaultView[j].Row;
                 //取得附件
                 DataSet dsBoms = GetBoms(rowBom["F_BOM_ID"].ToString());
 
