@@ -11,9 +11,6 @@ namespace Velnera.Utils.Components
 {
     public partial class DatePickerControl : UserControl
     {
-        private DateTime dtStartValue = DateTime.Now.Date;
-        private DateTime dtEndValue = DateTime.Now.Date;
-
         public DateTime DtStartValue
         {
             get { return this.DateTimeStart.Value.Date; }
