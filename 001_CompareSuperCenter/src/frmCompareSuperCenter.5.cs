@@ -19,14 +19,15 @@ namespace CompareSuperCenter
         {
             NodeCollection Nodes = advTreeProject.SelectedNodes;
             Node ParentNode = null;
+            List<Node> parentNodes = new List<Node>();
             if (Nodes.Count < 1) { return; }
             if (MyMessageBox1.MessageBoxShowQuestion("确定要删除选中的节点吗?")== DialogResult.No) { return; }
             // Each selected node is deleted and then its parent's totals are recomputed inside the
-            // loop, so ParentNode ends up as the parent of the last selected node that has one (the
-            // project root has none); the refresh below covers that one parent.
+            // loop; every parent met (the project root has none) is refreshed below.
             foreach (Node node in Nodes)
             {
                 ParentNode = node.Parent ?? ParentNode;
+                if (node.Parent != null && !parentNodes.Contains(node.Parent)) parentNodes.Add(node.Parent);
                 if (node.Tag.ToString().ToLower() == "product")
                 {
                     // For a product, its own BOM row and then its unnamed child rows are deleted;
@@ -54,19 +55,22 @@ namespace CompareSuperCenter
             }
 
             //刷新父亲节点
-            if (ParentNode == null) { return; }
-            ParentNode.Nodes.Clear();
-            // The parent's children are rebuilt from the data source so the tree shows the state
-            // after the deletions.
-            LoadBomTree(ParentNode.DataKey.ToString(), ParentNode);
-
-            // The central tree node is matched by the same data key, so both trees must use the
-            // same IDs for the comparison to line up; without a match there is nothing to compare.
-            Node SCnode = advTreeSCenter.FindNodeByDataKey(ParentNode.DataKey.ToString());
-            if (SCnode != null)
+            foreach (Node parentNode in parentNodes)
             {
-                RemoveEmptySubNode(SCnode);
-                CompareNode(ParentNode, SCnode);
+                ParentNode = parentNode;
+                ParentNode.Nodes.Clear();
+                // The parent's children are rebuilt from the data source so the tree shows the state
+                // after the deletions.
+                LoadBomTree(ParentNode.DataKey.ToString(), ParentNode);
+
+                // The central tree node is matched by the same data key, so both trees must use the
+                // same IDs for the comparison to line up; without a match there is nothing to compare.
+                Node SCnode = advTreeSCenter.FindNodeByDataKey(ParentNode.DataKey.ToString());
+                if (SCnode != null)
+                {
+                    RemoveEmptySubNode(SCnode);
+                    CompareNode(ParentNode, SCnode);
+                }
             }
         }
 
