@@ -57,19 +57,18 @@ namespace CompareSuperCenter
             //刷新父亲节点
             foreach (Node parentNode in parentNodes)
             {
-                ParentNode = parentNode;
-                ParentNode.Nodes.Clear();
+                parentNode.Nodes.Clear();
                 // The parent's children are rebuilt from the data source so the tree shows the state
                 // after the deletions.
-                LoadBomTree(ParentNode.DataKey.ToString(), ParentNode);
+                LoadBomTree(parentNode.DataKey.ToString(), parentNode);
 
                 // The central tree node is matched by the same data key, so both trees must use the
                 // same IDs for the comparison to line up; without a match there is nothing to compare.
-                Node SCnode = advTreeSCenter.FindNodeByDataKey(ParentNode.DataKey.ToString());
+                Node SCnode = advTreeSCenter.FindNodeByDataKey(parentNode.DataKey.ToString());
                 if (SCnode != null)
                 {
                     RemoveEmptySubNode(SCnode);
-                    CompareNode(ParentNode, SCnode);
+                    CompareNode(parentNode, SCnode);
                 }
             }
         }
