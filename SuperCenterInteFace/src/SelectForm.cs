@@ -38,10 +38,6 @@ namespace SuperCenterInteFace
         private void SelectForm_Load(object sender, EventArgs e)
         {
             bool isShow = false;
-            string GLDdata;
-
-            isShow = false;
-            GLDdata = staticData.sUrl;
 
             // A non-empty project ID switches on the show flag passed to Login.
             if (this.F_Project_ID.Length > 0)
@@ -53,12 +49,12 @@ namespace SuperCenterInteFace
             // restricts the library to those cabinets.
             if (cabList.Count > 0)
             {
-                taskImport1.Login(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, false, isShow, F_Project_ID, GLDdata, true, cabList, true, GlobalDefines.SoftwareSubmitFrom.SuperManager,
+                taskImport1.Login(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, false, isShow, F_Project_ID, staticData.sUrl, true, cabList, true, GlobalDefines.SoftwareSubmitFrom.SuperManager,
                                         staticData.sDogId);
             }
             else
             {
-                taskImport1.Login(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, false, isShow, F_Project_ID, GLDdata, true, GlobalDefines.SoftwareSubmitFrom.SuperManager,
+                taskImport1.Login(staticData.sEntUser, staticData.sUser, staticData.sPassword, 1, false, isShow, F_Project_ID, staticData.sUrl, true, GlobalDefines.SoftwareSubmitFrom.SuperManager,
                                         staticData.sDogId);
             }
         }
