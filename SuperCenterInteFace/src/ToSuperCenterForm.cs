@@ -89,13 +89,11 @@ namespace SuperCenterInteFace
 
         private DataSet scmToSuperCenterControl1_GetAllCabinetList(string Guid)
         {
-            DataSet ds = null;
-            DataView view = null;
-            ds = new DataSet();
+            DataSet ds = new DataSet();
             if (submitDs.Tables.Contains("T_Project_Tree"))
             {
                 DataTable dt = submitDs.Tables["T_Project_Tree"];
-                view = dt.DefaultView;
+                DataView view = dt.DefaultView;
                 // Rows with F_Style 100 are left out of the cabinet list.
                 view.RowFilter = "F_Style<>100";
                 ds.Tables.Add(view.ToTable());
@@ -110,13 +108,11 @@ namespace SuperCenterInteFace
 
         private DataSet scmToSuperCenterControl1_GetBom(string Guid)
         {
-            DataSet ds = null;
-            DataView view = null;
-            ds = new DataSet();
+            DataSet ds = new DataSet();
             if (submitDs.Tables.Contains("T_BOM"))
             {
                 DataTable dt = submitDs.Tables["T_BOM"];
-                view = dt.DefaultView;
+                DataView view = dt.DefaultView;
                 // Only the top-level BOM rows of the node are returned, meaning those with no
                 // parent BOM.
                 view.RowFilter = "F_ProjectTree_ID='" + Guid + "' and F_Parent_BOM_ID is null";
@@ -132,13 +128,11 @@ namespace SuperCenterInteFace
 
         private DataSet scmToSuperCenterControl1_GetBoms(string Guid)
         {
-            DataSet ds = null;
-            DataView view = null;
-            ds = new DataSet();
+            DataSet ds = new DataSet();
             if (submitDs.Tables.Contains("T_BOM"))
             {
                 DataTable dt = submitDs.Tables["T_BOM"];
-                view = dt.DefaultView;
+                DataView view = dt.DefaultView;
                 // Returns the direct children of one BOM row, not the whole subtree.
                 view.RowFilter = "F_Parent_BOM_ID='" + Guid + "'";
                 ds.Tables.Add(view.ToTable());
@@ -153,12 +147,10 @@ namespace SuperCenterInteFace
 
         private DataSet scmToSuperCenterControl1_GetDelBoms(string Guid)
         {
-            DataSet ds = null;
-            DataTable dt = null;
-            ds = new DataSet();
+            DataSet ds = new DataSet();
             if (submitDs.Tables.Contains("T_DEL_BOM"))
             {
-                dt = submitDs.Tables["T_DEL_BOM"];
+                DataTable dt = submitDs.Tables["T_DEL_BOM"];
                 // Every deleted row is returned whatever Guid is passed, as a detached copy.
                 ds.Tables.Add(dt.Copy());
                 return ds;
@@ -172,27 +164,22 @@ namespace SuperCenterInteFace
 
         private DataSet scmToSuperCenterControl1_GetProjectTree(string Guid)
         {
-            DataSet ds = null;
-            DataRow dr = null;
-            string sParentID = null;
-            DataTable dtSource = null;
-            DataTable dtResult = null;
             // The project itself maps to the empty parent ID, so asking for it yields the root
             // nodes.
             if (Guid == F_Project_ID)
             {
                 Guid = "";
             }
-            ds = new DataSet();
+            DataSet ds = new DataSet();
             if (submitDs.Tables.Contains("T_Project_Tree"))
             {
-                dtSource = submitDs.Tables["T_Project_Tree"];
-                dtResult = dtSource.Clone();
+                DataTable dtSource = submitDs.Tables["T_Project_Tree"];
+                DataTable dtResult = dtSource.Clone();
                 for (int i = 0; i < dtSource.Rows.Count; i++)
                 {
-                    dr = dtSource.Rows[i];
+                    DataRow dr = dtSource.Rows[i];
                     
-                    sParentID = "";
+                    string sParentID = "";
                     if (dr["F_ParentID"] != null)
                     {
                         // A DBNull parent converts to an empty string, so such rows count as
@@ -216,12 +203,6 @@ namespace SuperCenterInteFace
 
         private void scmToSuperCenterControl1_UpdateBoms(List<string> GuidList, DataSet ds)
         {
-            string F_Guid = null;
-            DataRow[] rows = null;
-            DataView view = null;
-            string sXml = null;
-            DataTable dtTemp = null;
-            DataRow drNew = null;
             // The column must exist before the clone below, so the result table also carries
             // F_BOM_XML.
             if (!submitDs.Tables["T_Project_Tree"].Columns.Contains("F_BOM_XML"))
@@ -235,7 +216,7 @@ namespace SuperCenterInteFace
             }
             foreach (string F_ProjectTree_ID in GuidList)
             {
-                rows = submitDs.Tables["T_Project_Tree"].Select("F_ProjectTree_ID='" + F_ProjectTree_ID + "'");
+                DataRow[] rows = submitDs.Tables["T_Project_Tree"].Select("F_ProjectTree_ID='" + F_ProjectTree_ID + "'");
                 // IDs matching no tree row, or more than one, are skipped.
                 if (rows.Length != 1)
                 {
@@ -243,11 +224,11 @@ namespace SuperCenterInteFace
                 }
                 // The passed table holds rows for all requested cabinets; each cabinet's rows are
                 // filtered out in turn.
-                view = ds.Tables[0].DefaultView;
+                DataView view = ds.Tables[0].DefaultView;
                 view.RowFilter = "F_ProjectTree_ID='"+F_ProjectTree_ID+"'";
-                dtTemp = view.ToTable();
-                sXml = BomDTO.DataTable2Xml(dtTemp);
-                drNew = rows[0];
+                DataTable dtTemp = view.ToTable();
+                string sXml = BomDTO.DataTable2Xml(dtTemp);
+                DataRow drNew = rows[0];
                 // The XML is written to the source row as well. Repeating an ID imports a further
                 // row rather than replacing the earlier one.
                 drNew["F_BOM_XML"] = sXml;
