@@ -121,50 +121,49 @@ namespace Velnera.Common
 			this._autoLogin = autoLogin;
             this._availableServerURL = availableServerURL;
 
-			string str = string.Empty;
-			string str1 = string.Empty;
-			string str2 = string.Empty;
-			string str3 = string.Empty;
+			string tenantName = string.Empty;
+			string userName = string.Empty;
+			string password = string.Empty;
+			string isSSO = string.Empty;
 			try
 			{
-				RegistryKey registryKey1 = Registry.CurrentUser.OpenSubKey(this.c_RegistryKey);
-				if (registryKey1 != null)
+				RegistryKey key = Registry.CurrentUser.OpenSubKey(this.c_RegistryKey);
+				if (key != null)
 				{
-					str = (string)registryKey1.GetValue("TenantName");
-					str1 = (string)registryKey1.GetValue("UserName");
-					if (string.IsNullOrEmpty((string)registryKey1.GetValue("Password")))
+					tenantName = (string)key.GetValue("TenantName");
+					userName = (string)key.GetValue("UserName");
+					if (string.IsNullOrEmpty((string)key.GetValue("Password")))
 					{
-						str2 = string.Empty;
+						password = string.Empty;
 					}
 					else
 					{
-						string str4 = (string)registryKey1.GetValue("Password");
-						str2 = DataProtection.DESDeCode(str4);
+						password = DataProtection.DESDeCode((string)key.GetValue("Password"));
 					}
 
-					str3 = (string)registryKey1.GetValue("IsSSO");
-					registryKey1.Close();
+					isSSO = (string)key.GetValue("IsSSO");
+					key.Close();
 				}
 			}
 			catch (Exception exception)
 			{
                 log.Error(null, exception);
 			}
-			if (str1 != string.Empty)
+			if (userName != string.Empty)
 			{
-				this.uniformLoginUserControl1.txtTenantName.Text = str;
-				this.uniformLoginUserControl1.txtUserName.Text = str1;
-				this.uniformLoginUserControl1.txtPassword.Text = str2;
-				this.uniformLoginUserControl1.cbRemember.Checked = !string.IsNullOrEmpty(str2);
+				this.uniformLoginUserControl1.txtTenantName.Text = tenantName;
+				this.uniformLoginUserControl1.txtUserName.Text = userName;
+				this.uniformLoginUserControl1.txtPassword.Text = password;
+				this.uniformLoginUserControl1.cbRemember.Checked = !string.IsNullOrEmpty(password);
 			}
 			this.uniformLoginUserControl1.txtUserName.Focus();
 
 			//如果上次登录的是个人帐户，则进入个人帐户登录页面，否则显示公司登录
-			if (str == "") //个人帐户
+			if (tenantName == "") //个人帐户
 			{
 				this.linkLabelPersion_LinkClicked(null, null);
 			}
-			else if (str3 == "0")//公司帐户
+			else if (isSSO == "0")//公司帐户
 			{
 				this.linkLabelCompany_LinkClicked(null, null);
 			}
