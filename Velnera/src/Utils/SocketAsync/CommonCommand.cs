@@ -4,7 +4,7 @@ namespace Utils.SocketAsync
     /// Each value is the wire code for a request, so existing numbers must stay fixed; the ushort
     /// base keeps every code within 0 to 65535.
     /// </summary>
-    public enum CommonCommand1 : ushort
+    public enum CommonCommand : ushort
     {
         /// <summary>
         /// Zero doubles as the error reply, so no real request may use it.
@@ -44,7 +44,7 @@ namespace Utils.SocketAsync
     /// <summary>
     /// Result codes sent back to the caller; zero means failure, matching Error above.
     /// </summary>
-    public enum ErrorMessage1 : ushort
+    public enum ErrorMessage : ushort
     {
         Fail = 0,
         Success = 1
