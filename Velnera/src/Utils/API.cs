@@ -23,7 +23,7 @@ namespace Velnera.Utils
         #region  需要强制设置cookie的时候，引用
 
         [DllImport("wininet.dll", SetLastError = true, CharSet = CharSet.Auto)]
-        public static extern bool InternetSetCookie(string A_0, string A_1, string A_2);
+        public static extern bool InternetSetCookie(string lpszUrl, string lpszCookieName, string lpszCookieData);
         #endregion
 
         [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto, ExactSpelling = true)]
@@ -139,8 +139,8 @@ namespace Velnera.Utils
         /// </summary>
         public static bool IsConnected2()
         {
-            int I = 0;
-            return InternetGetConnectedState(out I, 0);
+            int connectionDescription = 0;
+            return InternetGetConnectedState(out connectionDescription, 0);
         }
 
         public static bool IsConnected()
