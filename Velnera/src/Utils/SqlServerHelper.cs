@@ -72,13 +72,13 @@ public class SqlServerHelper {
       using (SqlCommand cmd = new SqlCommand(sql, connection)) {
         try {
           connection.Open();
-          object obj = cmd.ExecuteScalar();
+          object result = cmd.ExecuteScalar();
           // Both "no rows" and a SQL NULL come back as null.
-          if (object.Equals(obj, null) || object.Equals(obj, DBNull.Value)) {
+          if (object.Equals(result, null) || object.Equals(result, DBNull.Value)) {
             return null;
           }
           else {
-            return obj;
+            return result;
           }
         }
         catch (System.Data.SqlClient.SqlException e) {
