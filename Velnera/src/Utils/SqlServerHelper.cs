@@ -12,7 +12,7 @@ namespace Velnera.Utils {
 public class SqlServerHelper {
   public static int GetDataSetCount(String sql) {
     // No rows gives 0, because Convert.ToInt32(null) is 0. A SQL NULL or non-numeric value throws.
-    return ExecuteScalar(GetConnStr(), CommandType.Text, sql, (SqlParameter[])null);
+    return ExecuteScalar(GetConnStr(), CommandType.Text, sql, null);
   }
 
   public static DataSet GetDataSet(string sql) {
@@ -199,7 +199,7 @@ public class SqlServerHelper {
     if (connection == null) throw new ArgumentNullException("connection");
 
     SqlCommand cmd = new SqlCommand();
-    PrepareCommand(cmd, connection, (SqlTransaction)null, commandType, commandText, commandParameters);
+    PrepareCommand(cmd, connection, null, commandType, commandText, commandParameters);
     IDataAdapter da = new SqlDataAdapter(cmd);
     DataSet ds = new DataSet();
     da.Fill(ds);
