@@ -16,7 +16,7 @@ public class SqlServerHelper {
   }
 
   public static DataSet GetDataSet(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
     }
@@ -24,7 +24,7 @@ public class SqlServerHelper {
   }
 
   public static DataSet GetDataSet(string sql, params SqlParameter[] commandParameters) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, commandParameters);
     }
@@ -32,7 +32,7 @@ public class SqlServerHelper {
   }
 
   public static DataSet GetDataSetFromStoredProcedure(string sql, params SqlParameter[] commandParameters) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.StoredProcedure, sql, commandParameters);
     }
@@ -40,7 +40,7 @@ public class SqlServerHelper {
   }
 
   public static DataView GetDataView(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     DataView dv = new DataView();
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
@@ -52,7 +52,7 @@ public class SqlServerHelper {
   }
 
   public static DataTable GetDataTable(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     DataTable dt = new DataTable();
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
