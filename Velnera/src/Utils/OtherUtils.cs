@@ -390,8 +390,7 @@ namespace Velnera.Utils
         {
             CookieContainer cc = new CookieContainer();
 
-            string strBuffer = data;
-            byte[] arr = Encoding.UTF8.GetBytes(strBuffer);//接口协议
+            byte[] arr = Encoding.UTF8.GetBytes(data);//接口协议
 
             //创建Web访问对象
             HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(url));

@@ -13,8 +13,7 @@ public class UnZip {
     byte[] rtn = null;
     try {
       System.IO.MemoryStream ms = new System.IO.MemoryStream(data);
-      System.IO.Stream s = null;
-      s = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress);
+      System.IO.Stream s = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress);
       rtn = EtractBytesFormStream(s, data.Length);
       s.Close();
       return rtn;

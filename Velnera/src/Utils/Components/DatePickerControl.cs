@@ -37,7 +37,6 @@ namespace Velnera.Utils.Components
 
         private void DatePickerControl_Load(object sender, EventArgs e)
         {
-            var count = comboBoxExQuickSelect.Items.Count;
             // Detaching first means a repeated Load attaches each handler only once.
             this.DateTimeStart.ValueChanged -= DateTimeStart_ValueChanged;
             this.DateTimeEnd.ValueChanged -= DateTimeEnd_ValueChanged;
