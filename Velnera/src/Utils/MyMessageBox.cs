@@ -150,7 +150,7 @@ namespace Velnera.Utils
             {
                 // If the icon resource or the toast fails, this returns IntPtr.Zero instead of
                 // throwing, so callers must treat zero as "no toast shown".
-                return new IntPtr(0);
+                return IntPtr.Zero;
             }
         }
 
@@ -162,7 +162,7 @@ namespace Velnera.Utils
             }
             catch
             {
-                return new IntPtr(0);
+                return IntPtr.Zero;
             }
         }
 
