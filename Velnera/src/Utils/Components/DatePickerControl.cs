@@ -68,8 +68,8 @@ namespace Velnera.Utils.Components
             }
 
             //调用事件通知外部
-            if (DateTimeChanged3 != null)
-                DateTimeChanged3(this, e);
+            if (dateTimeChanged != null)
+                dateTimeChanged(this, e);
         }
 
         private void DateTimeEnd_ValueChanged(object sender, EventArgs e)
@@ -81,8 +81,8 @@ namespace Velnera.Utils.Components
             }
 
             //调用事件通知外部
-            if (DateTimeChanged3 != null)
-                DateTimeChanged3(this, e);
+            if (dateTimeChanged != null)
+                dateTimeChanged(this, e);
         }
 
         private void DatePickerControl_Resize(object sender, EventArgs e)
@@ -93,7 +93,7 @@ namespace Velnera.Utils.Components
         /// <summary>
         /// Backing delegate for DateTimeChanged; add and remove combine into it.
         /// </summary>
-        private EventHandler DateTimeChanged3 = null;
+        private EventHandler dateTimeChanged = null;
 
         /// <summary>
         /// 加入时间更新事件。
@@ -101,8 +101,8 @@ namespace Velnera.Utils.Components
         [Category("操作"), Browsable(true), Description("加入时间更新事件。")]
         public event EventHandler DateTimeChanged
         {
-            add { DateTimeChanged3 = (EventHandler)System.Delegate.Combine(DateTimeChanged3, value); }
-            remove { DateTimeChanged3 = (EventHandler)System.Delegate.Remove(DateTimeChanged3, value); }
+            add { dateTimeChanged = (EventHandler)System.Delegate.Combine(dateTimeChanged, value); }
+            remove { dateTimeChanged = (EventHandler)System.Delegate.Remove(dateTimeChanged, value); }
         }
 
         private void MonthCalendar_MonthChanged(object sender, EventArgs e)
@@ -155,8 +155,8 @@ namespace Velnera.Utils.Components
             DateTimeEnd.ValueChanged += DateTimeEnd_ValueChanged;
 
             //调用事件通知外部
-            if (DateTimeChanged3 != null)
-                DateTimeChanged3(this, e);
+            if (dateTimeChanged != null)
+                dateTimeChanged(this, e);
             comboBoxExQuickSelect.ReleaseFocus();
         }
     }
