@@ -32,21 +32,21 @@ namespace Velnera.Utils
                 MyFileStream.Seek(0xD, SeekOrigin.Begin);
 
                 // 取图象信息区的偏移量  
-                Int32 l1 = MyBinaryReader.ReadInt32();
-                MyFileStream.Seek(l1 + 30, SeekOrigin.Begin);
+                Int32 imageSectionOffset = MyBinaryReader.ReadInt32();
+                MyFileStream.Seek(imageSectionOffset + 30, SeekOrigin.Begin);
                 // 获取数据格式  
-                int b = MyBinaryReader.ReadByte();
-                if ((b == 1) || (b == 2) || (b == 3))
+                int dataFormat = MyBinaryReader.ReadByte();
+                if ((dataFormat == 1) || (dataFormat == 2) || (dataFormat == 3))
                 {
                     // 取数据偏移量,数据长度
-                    Int32 l2 = MyBinaryReader.ReadInt32();
-                    Int32 l3 = MyBinaryReader.ReadInt32();
-                    MyFileStream.Seek(14 + l2, SeekOrigin.Begin);
+                    Int32 dataOffset = MyBinaryReader.ReadInt32();
+                    Int32 dataLength = MyBinaryReader.ReadInt32();
+                    MyFileStream.Seek(14 + dataOffset, SeekOrigin.Begin);
                     // 取数据比特数/像素  
                     int pixel = MyBinaryReader.ReadInt16();
-                    MyFileStream.Seek(l2, SeekOrigin.Begin);
+                    MyFileStream.Seek(dataOffset, SeekOrigin.Begin);
                     // 取数据  
-                    byte[] bb2 = MyBinaryReader.ReadBytes(l3);
+                    byte[] imageData = MyBinaryReader.ReadBytes(dataLength);
 
                     MyBinaryReader.Close();
                     MyFileStream.Close();
@@ -54,12 +54,12 @@ namespace Velnera.Utils
                     BITMAPFILEHEADER bfh;
                     bfh.bfType = 0x4d42;
                     if (pixel < 9)
-                        bfh.bfSize = 54 + 4 * System.Convert.ToInt32(Math.Pow(2.0, pixel)) + l3;
+                        bfh.bfSize = 54 + 4 * System.Convert.ToInt32(Math.Pow(2.0, pixel)) + dataLength;
                     else
-                        bfh.bfSize = 54 + l3;
+                        bfh.bfSize = 54 + dataLength;
                     bfh.bfReserved1 = 0;
                     bfh.bfReserved2 = 0;
-                    bfh.bfOffBits = bfh.bfSize - l3;
+                    bfh.bfOffBits = bfh.bfSize - dataLength;
 
                     System.IO.MemoryStream MyMemoryStream = new System.IO.MemoryStream();
                     BinaryWriter bw = new BinaryWriter(MyMemoryStream);
@@ -69,7 +69,7 @@ namespace Velnera.Utils
                     bw.Write(bfh.bfReserved1);
                     bw.Write(bfh.bfReserved2);
                     bw.Write(bfh.bfOffBits);
-                    bw.Write(bb2);
+                    bw.Write(imageData);
                     MyMemoryStream.Seek(0, SeekOrigin.Begin);
 
                     // A copy, so the image outlives the stream closed below.
