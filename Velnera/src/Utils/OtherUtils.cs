@@ -745,14 +745,14 @@ namespace Velnera.Utils
                 return 0;
             }
 
-            decimal intCoefficient = 8.9M;
+            decimal decCoefficient = 8.9M;
             if (type.ToLower() == "cu")
             {
-                intCoefficient = 8.9M;
+                decCoefficient = 8.9M;
             }
             else
             {
-                intCoefficient = 2.7M;
+                decCoefficient = 2.7M;
             }
 
             decimal decWide = 0;//宽度/直径
@@ -794,7 +794,7 @@ namespace Velnera.Utils
                 decCurPrice = System.Convert.ToDecimal(strCurPrice);
             }
 
-            decPrice = decMeter * decWide * decThickness * intCoefficient * decCurPrice;
+            decPrice = decMeter * decWide * decThickness * decCoefficient * decCurPrice;
             decPrice = System.Math.Round(decPrice, 2);
             return decPrice;
         }
@@ -857,14 +857,14 @@ namespace Velnera.Utils
                 return 0;
             }
 
-            decimal intCoefficient = 8.9M;
+            decimal decCoefficient = 8.9M;
             if (type.ToLower() == "cu")
             {
-                intCoefficient = 8.9M;
+                decCoefficient = 8.9M;
             }
             else
             {
-                intCoefficient = 2.7M;
+                decCoefficient = 2.7M;
             }
 
             decimal decWide = 0;//宽度/直径
@@ -897,7 +897,7 @@ namespace Velnera.Utils
                 decThickness = System.Convert.ToDecimal(modelArr[2]);
             }
 
-            decPrice = decMeter * decWide * decThickness * intCoefficient / 1000;
+            decPrice = decMeter * decWide * decThickness * decCoefficient / 1000;
             decPrice = System.Math.Round(decPrice, 2);
             return decPrice;
         }
