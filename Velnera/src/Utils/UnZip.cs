@@ -62,11 +62,11 @@ public class UnZip {
         // The buffer grows by one chunk each pass and is trimmed at the end. With chunk 100 and
         // reads of 100, 40 and 0, the sizes go 101, 201, 241, then 140.
         Array.Resize<byte>(ref result, position + dataBlock + 1);
-        int rtn = zipStream.Read(result, position, dataBlock);
-        if (rtn == 0) {
+        int bytesRead = zipStream.Read(result, position, dataBlock);
+        if (bytesRead == 0) {
           break;
         }
-        position += rtn;
+        position += bytesRead;
       }
       Array.Resize<byte>(ref result, position);
       return result;
