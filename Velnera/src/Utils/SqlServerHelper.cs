@@ -12,11 +12,11 @@ namespace Velnera.Utils {
 public class SqlServerHelper {
   public static int GetDataSetCount(String sql) {
     // No rows gives 0, because Convert.ToInt32(null) is 0. A SQL NULL or non-numeric value throws.
-    return ExecuteScalar(GetConnStr(), CommandType.Text, sql, (SqlParameter[])null);
+    return ExecuteScalar(GetConnStr(), CommandType.Text, sql, null);
   }
 
   public static DataSet GetDataSet(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
     }
@@ -24,7 +24,7 @@ public class SqlServerHelper {
   }
 
   public static DataSet GetDataSet(string sql, params SqlParameter[] commandParameters) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, commandParameters);
     }
@@ -32,7 +32,7 @@ public class SqlServerHelper {
   }
 
   public static DataSet GetDataSetFromStoredProcedure(string sql, params SqlParameter[] commandParameters) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.StoredProcedure, sql, commandParameters);
     }
@@ -40,7 +40,7 @@ public class SqlServerHelper {
   }
 
   public static DataView GetDataView(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     DataView dv = new DataView();
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
@@ -52,7 +52,7 @@ public class SqlServerHelper {
   }
 
   public static DataTable GetDataTable(string sql) {
-    DataSet ds = new DataSet();
+    DataSet ds;
     DataTable dt = new DataTable();
     using (SqlConnection conn = new SqlConnection(GetConnStr())) {
       ds = ExecuteDataset(conn, CommandType.Text, sql, null);
@@ -72,13 +72,13 @@ public class SqlServerHelper {
       using (SqlCommand cmd = new SqlCommand(sql, connection)) {
         try {
           connection.Open();
-          object obj = cmd.ExecuteScalar();
+          object result = cmd.ExecuteScalar();
           // Both "no rows" and a SQL NULL come back as null.
-          if (object.Equals(obj, null) || object.Equals(obj, DBNull.Value)) {
+          if (object.Equals(result, null) || object.Equals(result, DBNull.Value)) {
             return null;
           }
           else {
-            return obj;
+            return result;
           }
         }
         catch (System.Data.SqlClient.SqlException e) {
@@ -199,7 +199,7 @@ public class SqlServerHelper {
     if (connection == null) throw new ArgumentNullException("connection");
 
     SqlCommand cmd = new SqlCommand();
-    PrepareCommand(cmd, connection, (SqlTransaction)null, commandType, commandText, commandParameters);
+    PrepareCommand(cmd, connection, null, commandType, commandText, commandParameters);
     IDataAdapter da = new SqlDataAdapter(cmd);
     DataSet ds = new DataSet();
     da.Fill(ds);
