@@ -178,8 +178,8 @@ namespace CompareSuperCenter
         [Description("获得树")]
         public event My_string_In_DataSet_Out_EventHandler GetProjectTreeEvent
         {
-            add { ProjectTreeQueried += value; }
-            remove { ProjectTreeQueried -= value; }
+            add { getProjectTreeEvent += value; }
+            remove { getProjectTreeEvent -= value; }
         }
         /// <summary>
         /// Each data method below calls the attached handler when one is set and otherwise uses the
@@ -187,10 +187,10 @@ namespace CompareSuperCenter
         /// </summary>
         private DataSet GetProjectTree(string F_ParentID)
         {
-            if (ProjectTreeQueried != null)
+            if (getProjectTreeEvent != null)
             {
                 // With several subscribers, only the last handler's return value is used.
-                return ProjectTreeQueried(F_ParentID);
+                return getProjectTreeEvent(F_ParentID);
             }
             else
             {
@@ -202,14 +202,14 @@ namespace CompareSuperCenter
         [Category("其他")]
         public event My_string_In_DataSet_Out_EventHandler GetBomEvent
         {
-            add { CabinetBomQueried += value; }
-            remove { CabinetBomQueried -= value; }
+            add { getBomEvent += value; }
+            remove { getBomEvent -= value; }
         }
         private DataSet GetBom(string F_ProjectTree_ID)
         {
-            if (CabinetBomQueried != null)
+            if (getBomEvent != null)
             {
-                return CabinetBomQueried(F_ProjectTree_ID);
+                return getBomEvent(F_ProjectTree_ID);
             }
             else
             {
@@ -221,14 +221,14 @@ namespace CompareSuperCenter
         [Description("获得附件")]
         public event My_string_In_DataSet_Out_EventHandler GetBomsEvent
         {
-            add { CabinetTreeQueried += value; }
-            remove { CabinetTreeQueried -= value; }
+            add { getBomsEvent += value; }
+            remove { getBomsEvent -= value; }
         }
         private DataSet GetBoms(string F_Parent_BOM_ID)
         {
-            if (CabinetTreeQueried != null)
+            if (getBomsEvent != null)
             {
-                return CabinetTreeQueried(F_Parent_BOM_ID);
+                return getBomsEvent(F_Parent_BOM_ID);
             }
             else
             {
@@ -240,14 +240,14 @@ namespace CompareSuperCenter
         [Description("获得所有Bom")]
         public event My_2string_In_DataSet_Out_EventHandler GetTotalBomsEvent
         {
-            add { MemberQueried += value; }
-            remove { MemberQueried -= value; }
+            add { getTotalBomsEvent += value; }
+            remove { getTotalBomsEvent -= value; }
         }
         private DataSet GetTotalBoms(string F_ProjectTree_ID, string IsSecondaryType)
         {
-            if (MemberQueried != null)
+            if (getTotalBomsEvent != null)
             {
-                return MemberQueried(F_ProjectTree_ID, IsSecondaryType);
+                return getTotalBomsEvent(F_ProjectTree_ID, IsSecondaryType);
             }
             else
             {
@@ -259,14 +259,14 @@ namespace CompareSuperCenter
         [Browsable(true)]
         public event My_2string_In_DataSet_Out_EventHandler ProjectTreeGetTotalPriceEvent
         {
-            add { BomVersionQueried += value; }
-            remove { BomVersionQueried -= value; }
+            add { projectTreeGetTotalPriceEvent += value; }
+            remove { projectTreeGetTotalPriceEvent -= value; }
         }
         private DataSet ProjectTreeGetTotalPrice(string F_ParentID, string tag)
         {
-            if (BomVersionQueried != null)
+            if (projectTreeGetTotalPriceEvent != null)
             {
-                return BomVersionQueried(F_ParentID, tag);
+                return projectTreeGetTotalPriceEvent(F_ParentID, tag);
             }
             else
             {
@@ -278,14 +278,14 @@ namespace CompareSuperCenter
         [Browsable(true)]
         public event My_BomDTO_In_void_Out_EventHandler InsertBomEvent
         {
-            add { BomSaved += value; }
-            remove { BomSaved -= value; }
+            add { insertBomEvent += value; }
+            remove { insertBomEvent -= value; }
         }
         private void InsertBom(BomDTO dto)
         {
-            if (BomSaved != null)
+            if (insertBomEvent != null)
             {
-                BomSaved(dto);
+                insertBomEvent(dto);
             }
             else
             {
@@ -297,14 +297,14 @@ namespace CompareSuperCenter
         [Description("删除Bom")]
         public event My_string_In_void_Out_EventHandler DeleteBomEvent
         {
-            add { MessageRaised += value; }
-            remove { MessageRaised -= value; }
+            add { deleteBomEvent += value; }
+            remove { deleteBomEvent -= value; }
         }
         public void DeleteBom(string Id)
         {
-            if (MessageRaised != null)
+            if (deleteBomEvent != null)
             {
-                MessageRaised(Id);
+                deleteBomEvent(Id);
             }
             else
             {
@@ -317,14 +317,14 @@ namespace CompareSuperCenter
         [Browsable(true)]
         public event My_ProjectInfoDTO_In_void_Out_EventHandler ProjectInfoUpdatePriceEvent
         {
-            add { ProjectInfoChanged += value; }
-            remove { ProjectInfoChanged -= value; }
+            add { projectInfoUpdatePriceEvent += value; }
+            remove { projectInfoUpdatePriceEvent -= value; }
         }
         private void ProjectInfoUpdatePrice(ProjectInfoDTO dto)
         {
-            if (ProjectInfoChanged != null)
+            if (projectInfoUpdatePriceEvent != null)
             {
-                ProjectInfoChanged(dto);
+                projectInfoUpdatePriceEvent(dto);
             }
             else
             {
@@ -336,14 +336,14 @@ namespace CompareSuperCenter
         [Description("更新文件夹总价")]
         public event My_ProjectTreeDTO_In_void_Out_EventHandler ProjectTreeUpdatePriceEvent
         {
-            add { ProjectTreeChanged += value; }
-            remove { ProjectTreeChanged -= value; }
+            add { projectTreeUpdatePriceEvent += value; }
+            remove { projectTreeUpdatePriceEvent -= value; }
         }
         private void ProjectTreeUpdatePrice(ProjectTreeDTO dto)
         {
-            if (ProjectTreeChanged != null)
+            if (projectTreeUpdatePriceEvent != null)
             {
-                ProjectTreeChanged(dto);
+                projectTreeUpdatePriceEvent(dto);
             }
             else
             {
@@ -355,14 +355,14 @@ namespace CompareSuperCenter
         [Category("其他")]
         public event My_ProjectTreeDTO_In_int_Out_EventHandler InsertProjectTreeEvent
         {
-            add { ProjectTreeValidated += value; }
-            remove { ProjectTreeValidated -= value; }
+            add { insertProjectTreeEvent += value; }
+            remove { insertProjectTreeEvent -= value; }
         }
         private int InsertProjectTree(ProjectTreeDTO dto)
         {
-            if (ProjectTreeValidated != null)
+            if (insertProjectTreeEvent != null)
             {
-                return ProjectTreeValidated(dto);
+                return insertProjectTreeEvent(dto);
             }
             else
             {
@@ -374,14 +374,14 @@ namespace CompareSuperCenter
         [Description("删除文件夹")]
         public event My_string_In_void_Out_EventHandler DeleteProjectTreeEvent
         {
-            add { StatusRaised += value; }
-            remove { StatusRaised -= value; }
+            add { deleteProjectTreeEvent += value; }
+            remove { deleteProjectTreeEvent -= value; }
         }
         private void DeleteProjectTree(string F_ProjectTree_ID)
         {
-            if (StatusRaised != null)
+            if (deleteProjectTreeEvent != null)
             {
-                StatusRaised(F_ProjectTree_ID);
+                deleteProjectTreeEvent(F_ProjectTree_ID);
             }
             else
             {
@@ -393,8 +393,8 @@ namespace CompareSuperCenter
         [Category("其他")]
         public event My_DataSet_In_void_Out_EventHandler CopyCenterTreeNodesEvent
         {
-            add { DataSetApplied += value; }
-            remove { DataSetApplied -= value; }
+            add { copyCenterTreeNodesEvent += value; }
+            remove { copyCenterTreeNodesEvent -= value; }
         }
         /// <summary>
         /// Unlike the other operations, this has no local fallback; with no handler attached
@@ -402,9 +402,9 @@ namespace CompareSuperCenter
         /// </summary>
         private void CopyCenterTreeNodes(DataSet ds)
         {
-            if (DataSetApplied != null)
+            if (copyCenterTreeNodesEvent != null)
             {
-                DataSetApplied(ds);
+                copyCenterTreeNodesEvent(ds);
             }
         }
         /// <summary>
@@ -413,13 +413,13 @@ namespace CompareSuperCenter
         /// </summary>
         public event EventHandler BeginTransaction
         {
-            add { ViewRefreshRequested += value; }
-            remove { ViewRefreshRequested -= value; }
+            add { beginTransaction += value; }
+            remove { beginTransaction -= value; }
         }
         public event EventHandler CommitTransaction
         {
-            add { SelectionChangedHandler += value; }
-            remove { SelectionChangedHandler -= value; }
+            add { commitTransaction += value; }
+            remove { commitTransaction -= value; }
         }
 #endregion
 
