@@ -478,7 +478,6 @@ namespace CompareSuperCenter
                     string F_Manufacturer = GetNodeFactory(node);
                     string F_TotalPartsCount = "";
                     double F_Counts = 1;
-                    double F_MarkedPrice = 0;
                     // This passes the node's price in the F_DelCount slot, the market price, as the
                     // add path does.
                     double F_DelCount = GetNodePrice(node);
@@ -625,7 +624,6 @@ namespace CompareSuperCenter
                     string F_Manufacturer = GetNodeFactory(node);
                     string F_TotalPartsCount = "";
                     double F_Counts = 1;
-                    double F_MarkedPrice = 0;
                     double F_DelCount = GetNodePrice(node);
                     double F_PartsCount = 0;
                     string F_CommandInfo = "";
