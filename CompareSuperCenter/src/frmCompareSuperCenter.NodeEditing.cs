@@ -455,38 +455,37 @@ namespace CompareSuperCenter
                     Guid insGuid = Guid.NewGuid();
                     Guid pGuid = new Guid(checkNode.DataKey.ToString());
                     Guid subPGuid = Guid.Empty;
-                    int F_NNumber = 1;
-                    string F_Title = "";
-                    double F_N_Number = 0;
-                    double F_Numbers = 0;
+                    int orderID = 1;
+                    string name = "";
+                    double numbers = 0;
+                    double price = 0;
 
                     //如果包含附件，用附件
                     if (node.Nodes.Count > 0 && node.Text.EndsWith("+附件"))
                     {
-                        F_Title = node.Nodes[0].Text;
-                        F_N_Number = GetNodeNumber(node.Nodes[0]);
-                        F_Numbers = GetNodePrice(node.Nodes[0]);
+                        name = node.Nodes[0].Text;
+                        numbers = GetNodeNumber(node.Nodes[0]);
+                        price = GetNodePrice(node.Nodes[0]);
                     }
                     else
                     {
-                        F_Title = node.Text;
-                        F_N_Number = GetNodeNumber(node);
-                        F_Numbers = GetNodePrice(node);
+                        name = node.Text;
+                        numbers = GetNodeNumber(node);
+                        price = GetNodePrice(node);
                     }
-                    string F_Material = GetNodeModel(node);
-                    string F_Unit = GetNodeUnit(node);
-                    string F_Manufacturer = GetNodeFactory(node);
-                    string F_TotalPartsCount = "";
-                    double F_Counts = 1;
-                    // This passes the node's price in the F_DelCount slot, the market price, as the
-                    // add path does.
-                    double F_DelCount = GetNodePrice(node);
-                    double F_PartsCount = 0;
-                    string F_CommandInfo = "";
+                    string model = GetNodeModel(node);
+                    string unit = GetNodeUnit(node);
+                    string manufacturer = GetNodeFactory(node);
+                    string series = "";
+                    double discount = 1;
+                    // This passes the node's own price as the market price, as the add path does.
+                    double marketPrice = GetNodePrice(node);
+                    double quotationFactor = 0;
+                    string supplier = "";
 
                     BomDTO dto = new BomDTO
                          (
-                             insGuid, pGuid, subPGuid, F_NNumber, F_Title, F_Material, F_Unit, F_N_Number, F_Manufacturer, F_TotalPartsCount, F_Numbers, F_Counts, F_Numbers, F_PartsCount, F_DelCount, 0, F_CommandInfo, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
+                             insGuid, pGuid, subPGuid, orderID, name, model, unit, numbers, manufacturer, series, price, discount, price, quotationFactor, marketPrice, 0, supplier, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
                              DataSourcesType.Superworks, "",
    
                              "",
@@ -601,37 +600,37 @@ namespace CompareSuperCenter
                     Guid insGuid = Guid.NewGuid();
                     Guid pGuid = new Guid(checkNode.DataKey.ToString());
                     Guid subPGuid = Guid.Empty;
-                    int F_NNumber = 1;
-                    string F_Title = "";
-                    double F_N_Number = 0;
-                    double F_Numbers = 0;
+                    int orderID = 1;
+                    string name = "";
+                    double numbers = 0;
+                    double price = 0;
 
                     //如果包含附件，用附件
                     if (node.Nodes.Count > 0 && node.Text.EndsWith("+附件"))
                     {
-                        F_Title = node.Nodes[0].Text;
-                        F_N_Number = GetNodeNumber(node.Nodes[0]);
-                        F_Numbers = GetNodePrice(node.Nodes[0]);
+                        name = node.Nodes[0].Text;
+                        numbers = GetNodeNumber(node.Nodes[0]);
+                        price = GetNodePrice(node.Nodes[0]);
                     }
                     else
                     {
-                        F_Title = node.Text;
-                        F_N_Number = GetNodeNumber(node);
-                        F_Numbers = GetNodePrice(node);
+                        name = node.Text;
+                        numbers = GetNodeNumber(node);
+                        price = GetNodePrice(node);
                     }
-                    string F_Material = GetNodeModel(node);
-                    string F_Unit = GetNodeUnit(node);
-                    string F_Manufacturer = GetNodeFactory(node);
-                    string F_TotalPartsCount = "";
-                    double F_Counts = 1;
-                    double F_DelCount = GetNodePrice(node);
-                    double F_PartsCount = 0;
-                    string F_CommandInfo = "";
+                    string model = GetNodeModel(node);
+                    string unit = GetNodeUnit(node);
+                    string manufacturer = GetNodeFactory(node);
+                    string series = "";
+                    double discount = 1;
+                    double marketPrice = GetNodePrice(node);
+                    double quotationFactor = 0;
+                    string supplier = "";
 
 
                     BomDTO dto = new BomDTO
                          (
-                             insGuid, pGuid, subPGuid, F_NNumber, F_Title, F_Material, F_Unit, F_N_Number, F_Manufacturer, F_TotalPartsCount, F_Numbers, F_Counts, F_Numbers, F_PartsCount, F_DelCount, 0, F_CommandInfo, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
+                             insGuid, pGuid, subPGuid, orderID, name, model, unit, numbers, manufacturer, series, price, discount, price, quotationFactor, marketPrice, 0, supplier, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
                              DataSourcesType.Superworks, "",
 
                                 "",
