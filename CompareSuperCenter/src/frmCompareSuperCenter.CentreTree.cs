@@ -100,7 +100,7 @@ namespace CompareSuperCenter
                             tmpNumber = double.Parse(strTmpArr[1]);
                             setCount = tmpNumber;
                         }
-                        node1.Cells[1].Text = strTmpArr[0].ToString(); //型号
+                        node1.Cells[1].Text = strTmpArr[0]; //型号
                     }
                     else
                     {
@@ -547,7 +547,7 @@ namespace CompareSuperCenter
                         //删除原来已经有的数据，因为这些会导致比较时找不到对应的柜体
                         RemoveEmptySubNode(tmpNode);
 
-                        if (tmpNode != null && (tmpNode.Nodes.Count > 0 || (node).Nodes.Count > 0))
+                        if (tmpNode != null && (tmpNode.Nodes.Count > 0 || node.Nodes.Count > 0))
                         {
                             CompareNode(tmpNode, node);
                         }
@@ -566,7 +566,7 @@ namespace CompareSuperCenter
                     // added once.
                     if (node.Tag.ToString() == "cabinet" || node.Tag.ToString() == "drawer")
                     {
-                        curNode.Cells[4].Text =StringUtils.ConvertDouble( DoubleParse(curNode.Cells[4].Text) + DoubleParse(node.Cells[4].Text) * GetDouble(node.Cells[2].Text)).ToString();
+                        curNode.Cells[4].Text =StringUtils.ConvertDouble( DoubleParse(curNode.Cells[4].Text) + DoubleParse(node.Cells[4].Text) * GetDouble(node.Cells[2].Text));
                         // The same amount is pushed to every ancestor above curNode, so all levels
                         // up to the root stay equal to the sum of their contents.
                         UpdateParentNodePrice(curNode.Parent,
@@ -574,7 +574,7 @@ namespace CompareSuperCenter
                     }
                     else
                     {
-                        curNode.Cells[4].Text = StringUtils.ConvertDouble(DoubleParse(curNode.Cells[4].Text) + DoubleParse(node.Cells[4].Text)).ToString();
+                        curNode.Cells[4].Text = StringUtils.ConvertDouble(DoubleParse(curNode.Cells[4].Text) + DoubleParse(node.Cells[4].Text));
                         UpdateParentNodePrice(curNode.Parent, DoubleParse(node.Cells[4].Text));
                     }
                 }
@@ -593,7 +593,7 @@ namespace CompareSuperCenter
         {
             if (node != null)
             {
-                node.Cells[4].Text =StringUtils.ConvertDouble((DoubleParse(node.Cells[4].Text) + price)).ToString();
+                node.Cells[4].Text =StringUtils.ConvertDouble((DoubleParse(node.Cells[4].Text) + price));
                 UpdateParentNodePrice(node.Parent, price);
             }
         }

@@ -569,8 +569,7 @@ namespace CompareSuperCenter
             DataTable dt = new DataTable();
             dt.Columns.Add("F_SumTotalPrice", typeof(double));
             dt.Columns.Add("F_SumCostPrice", typeof(double));
-            DataRowCollection dc = dt.Rows;
-            dc.Add(new object[] { Price, CostPrice });
+            dt.Rows.Add(new object[] { Price, CostPrice });
             ds.Tables.Add(dt);
 
             return ds;
@@ -620,8 +619,7 @@ namespace CompareSuperCenter
             DataSet ds = new DataSet();
             DataTable dt = new DataTable();
             dt.Columns.Add("F_SumTotalPrice", typeof(double));
-            DataRowCollection dc = dt.Rows;
-            dc.Add(new object[] {dProjectTreeTotal });
+            dt.Rows.Add(new object[] {dProjectTreeTotal });
             ds.Tables.Add(dt);
 
 

@@ -79,8 +79,7 @@ namespace CompareSuperCenter
             {
                 expression = "F_ParentID = '" + F_ParentID + "'";
             }
-            DataRow[] drs;
-            drs = InputDataSource.Tables["T_Project_Tree"].Select(expression);
+            DataRow[] drs = InputDataSource.Tables["T_Project_Tree"].Select(expression);
             if (drs == null || drs.Length == 0)
             {
                 return ret;

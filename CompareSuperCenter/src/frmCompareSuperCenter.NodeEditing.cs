@@ -140,10 +140,9 @@ namespace CompareSuperCenter
                 case "folder":
                     {
                         #region 插入新文件夹
-                        ProjectTreeDTO projectTreeDTO;
 
                         //参数依次按顺序
-                        projectTreeDTO = new ProjectTreeDTO
+                        ProjectTreeDTO projectTreeDTO = new ProjectTreeDTO
                             (
                                 Guid.NewGuid(),                                         //主键GUID,
                                 node.Text,                                              //F_Nameg 文件名
@@ -241,11 +240,10 @@ namespace CompareSuperCenter
                 case "product":
                     {
                         #region 插入物料
-                        BomDTO bomDTO;
 
                         //参照产品手动添加：产品 --》物料
                         //F_ProjectTree_ID 插入的值   parentNode.DataKey 选中的值
-                        bomDTO = new BomDTO
+                        BomDTO bomDTO = new BomDTO
                             (
                               Guid.NewGuid(),                           //主键GUID,
                               new Guid(newParentNode.DataKey.ToString()),//所在节点GUID,
@@ -756,7 +754,7 @@ namespace CompareSuperCenter
             double price = 0;
             if (node.Cells.Count >= 5)
             {
-                string nodePrice = node.Cells[4].Text.ToString();
+                string nodePrice = node.Cells[4].Text;
                 if (nodePrice != "")
                 {
                     price = Convert.ToDouble(nodePrice);
@@ -774,7 +772,7 @@ namespace CompareSuperCenter
             // Cell 2 holds the count with its unit appended, so at least three cells are needed.
             if (node.Cells.Count >= 3)
             {
-                string nodeNumbers = node.Cells[2].Text.ToString();
+                string nodeNumbers = node.Cells[2].Text;
                 string strTemp = "";
                 foreach (char c in nodeNumbers)
                 {
@@ -794,7 +792,7 @@ namespace CompareSuperCenter
             string unit = string.Empty;
             if (node.Cells.Count >= 3)
             {
-                string nodeNumbers = node.Cells[2].Text.ToString();
+                string nodeNumbers = node.Cells[2].Text;
                 foreach (char c in nodeNumbers)
                 {
                     if (Char.IsNumber(c) || c == '.')
@@ -810,7 +808,7 @@ namespace CompareSuperCenter
             string model = "";
             if (node.Cells.Count >= 2)
             {
-                model = node.Cells[1].Text.ToString();
+                model = node.Cells[1].Text;
             }
             return model;
         }
@@ -819,7 +817,7 @@ namespace CompareSuperCenter
             string secodney = "";
             if (node.Cells.Count >= 4)
             {
-                secodney = node.Cells[3].Text.ToString();
+                secodney = node.Cells[3].Text;
             }
             return secodney;
         }
@@ -828,7 +826,7 @@ namespace CompareSuperCenter
             string factory = "";
             if (node.Cells.Count >= 6)
             {
-                factory = node.Cells[5].Text.ToString();
+                factory = node.Cells[5].Text;
             }
             return factory;
         }
@@ -837,7 +835,7 @@ namespace CompareSuperCenter
             string OrderNO = "";
             if (node.Cells.Count >= 7)
             {
-                OrderNO = node.Cells[6].Text.ToString();
+                OrderNO = node.Cells[6].Text;
             }
             return OrderNO;
         }

@@ -22,7 +22,7 @@ namespace CompareSuperCenter
         /// </summary>
         private void advTreeProject_NodeClick(object sender, TreeNodeMouseEventArgs e)
         {
-            foreach (Node node in (CollectionBase)advTreeProject.Nodes)
+            foreach (Node node in advTreeProject.Nodes)
             {
                 ResetTreeViewNodeColor(node);
             }
@@ -57,7 +57,7 @@ namespace CompareSuperCenter
         /// </summary>
         private void advTreeSCenter_NodeClick(object sender, TreeNodeMouseEventArgs e)
         {
-            foreach (Node node in (CollectionBase)advTreeSCenter.Nodes)
+            foreach (Node node in advTreeSCenter.Nodes)
             {
                 ResetTreeViewNodeColor(node);
             }

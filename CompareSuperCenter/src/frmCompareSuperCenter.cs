@@ -742,7 +742,7 @@ namespace CompareSuperCenter
                         // F_Remark holds the display model and can carry a quantity override after
                         // '≌'. The override must parse as a number, or double.Parse throws.
                         string[] data = rowBom["F_Remark"].ToString().Split('≌');
-                        nodeProduct.Cells[1].Text = data[0].ToString() ;
+                        nodeProduct.Cells[1].Text = data[0];
                         if (data.Length > 1)
                         {
                             num = double.Parse(data[1]);
@@ -809,8 +809,7 @@ namespace CompareSuperCenter
                         // the label already there and keeps it once.
                         if (this.comboBoxEx1.SelectedIndex == 0 && !node.Text.EndsWith("(" + version + " )"))
                         {
-                            string cabinetService = node.Text + "(" + version + " )";
-                            node.Text = cabinetService;
+                            node.Text = node.Text + "(" + version + " )";
                         }
 
                         setTreeNode(node, bomRows[0]["F_BOM_XML"].ToString());
