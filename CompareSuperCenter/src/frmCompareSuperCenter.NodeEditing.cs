@@ -155,7 +155,7 @@ namespace CompareSuperCenter
                                  1,                 //F_PlatePartsVersion  板件库版本号
             "",                 //F_Designer 设计师
             "", //F_LastModifyTime  最后修改时间
-            CabinetStyle.None,  //橱柜的样式方案（手动，自动。。。。。。）
+            CabinetStyle.Folder,  //橱柜的样式方案（手动，自动。。。。。。）
             "",  //F_CPContractNO  超级橱柜合同号（SuperWorks，操作超级橱柜管理系统）
             "",                 //存区域
             "", //工作人员
@@ -207,7 +207,7 @@ namespace CompareSuperCenter
                              (int)GetNodeNumber(node),                 //F_PlatePartsVersion  板件库版本号
             "",                 //F_Designer 设计师
             "",   //F_LastModifyTime  最后修改时间
-            0,  //橱柜的样式方案（手动，自动。。。。。。）
+            CabinetStyle.Cabinet,  //橱柜的样式方案（手动，自动。。。。。。）
             "",  //F_CPContractNO 超级橱柜合同号（SuperWorks，操作超级橱柜管理系统）
             "",                 //存区域
             "", //工作人员
