@@ -49,29 +49,29 @@ namespace CompareSuperCenter
                 // the total, e.g. 3 × 50 = 150.
                 if (subDr.Length == 0)
                 {
-                    DevComponents.AdvTree.Node node1 = GetNewTreeNode(dr);
-                    node1.Tag = "Product";
-                    node.Nodes.Add(node1);
+                    DevComponents.AdvTree.Node productNode = GetNewTreeNode(dr);
+                    productNode.Tag = "Product";
+                    node.Nodes.Add(productNode);
                     totalPrice += DoubleParse( dr["F_Numbers"].ToString())*DoubleParse(dr["F_Market_Price"].ToString());
                 }
                 else
                 {
                     // A main product with attachments becomes a group node; its own row is
                     // repeated as the first child so it is listed beside its attachments.
-                    DevComponents.AdvTree.Node node1 = GetNewTreeNode(dr);
-                    node1.Tag = "Product";
+                    DevComponents.AdvTree.Node productNode = GetNewTreeNode(dr);
+                    productNode.Tag = "Product";
                     double number = 0;
                     double supPrice = 0;
                     double supCost = 0;
-                    node.Nodes.Add(node1);
+                    node.Nodes.Add(productNode);
                     // supPrice is the price of one set: the main product's price times its
                     // quantity plus each attachment's price times its quantity.
                     number = DoubleParse(dr["F_Numbers"].ToString());
                     supPrice = DoubleParse(dr["F_Market_Price"].ToString()) * number;
                     supCost = DoubleParse(dr["F_Cost_Price"].ToString()) * number;
-                    DevComponents.AdvTree.Node node2 = GetNewTreeNode(dr);
-                    node2.Tag = "AppendixProduct";
-                    node1.Nodes.Add(node2);
+                    DevComponents.AdvTree.Node mainChildNode = GetNewTreeNode(dr);
+                    mainChildNode.Tag = "AppendixProduct";
+                    productNode.Nodes.Add(mainChildNode);
 
                     foreach (DataRow drData in subDr)
                     {
@@ -81,34 +81,34 @@ namespace CompareSuperCenter
                                     DoubleParse(drData["F_Numbers"].ToString());
                         supCost += DoubleParse(drData["F_Cost_Price"].ToString()) *
                                     DoubleParse(drData["F_Numbers"].ToString());
-                        DevComponents.AdvTree.Node node3 = GetNewTreeNode(drData);
-                        node3.Tag = "AppendixProduct";
-                        node1.Nodes.Add(node3);
+                        DevComponents.AdvTree.Node appendixNode = GetNewTreeNode(drData);
+                        appendixNode.Tag = "AppendixProduct";
+                        productNode.Nodes.Add(appendixNode);
                     }
 
                     // The quantity shown is the main product's, and the set is counted once; a remark
                     // of the form "text≌n" shows n sets and "text" in the model column.
-                    double tmpNumber = DoubleParse(dr["F_Numbers"].ToString());
+                    double quantity = DoubleParse(dr["F_Numbers"].ToString());
                     double setCount = 1;
                     if (!string.IsNullOrEmpty(dr["F_Remark"].ToString()))
                     {
-                        string[] strTmpArr = dr["F_Remark"].ToString().Split('≌');
-                        if (strTmpArr.Length > 1)
+                        string[] remarkParts = dr["F_Remark"].ToString().Split('≌');
+                        if (remarkParts.Length > 1)
                         {
                             // This is double.Parse rather than DoubleParse, so a non-numeric value
                             // after '≌' throws here instead of becoming 0.
-                            tmpNumber = double.Parse(strTmpArr[1]);
-                            setCount = tmpNumber;
+                            quantity = double.Parse(remarkParts[1]);
+                            setCount = quantity;
                         }
-                        node1.Cells[1].Text = strTmpArr[0]; //型号
+                        productNode.Cells[1].Text = remarkParts[0]; //型号
                     }
                     else
                     {
                         // With no remark the model column is marked as including attachments.
-                        node1.Cells[1].Text = node1.Cells[1].Text + "+附件";
+                        productNode.Cells[1].Text = productNode.Cells[1].Text + "+附件";
                     }
-                    node1.Cells[2].Text = tmpNumber.ToString() + dr["F_Unit"]; //数量
-                    node1.Cells[4].Text = StringUtils.ConvertDouble(supPrice);
+                    productNode.Cells[2].Text = quantity.ToString() + dr["F_Unit"]; //数量
+                    productNode.Cells[4].Text = StringUtils.ConvertDouble(supPrice);
                     // The total adds set count times set price; with the example above and a
                     // remark "X≌3" that is 3 × 140 = 420, and with no remark 140.
                     totalPrice += setCount*supPrice;
@@ -264,7 +264,7 @@ namespace CompareSuperCenter
         /// </summary>
         private string GetNickNameByMemberID(string F_Member_ID)
         {
-            string Retun_Value = "";
+            string nickName = "";
 
             if (_dsMember != null)
             {
@@ -273,13 +273,13 @@ namespace CompareSuperCenter
                 DataRow[] CurrentRows = _dsMember.Tables[0].Select("F_Member_ID = '" + F_Member_ID + "'");
                 if (CurrentRows.Length > 0)
                 {
-                    Retun_Value = CurrentRows[0]["F_NickName"].ToString();
+                    nickName = CurrentRows[0]["F_NickName"].ToString();
                 }
             }
 
-            if (Retun_Value == "") { Retun_Value = F_Member_ID; }
+            if (nickName == "") { nickName = F_Member_ID; }
 
-            return Retun_Value;
+            return nickName;
         }
 
         /// <summary>
@@ -288,12 +288,12 @@ namespace CompareSuperCenter
         /// </summary>
         private double DoubleParse(string str)
         {
-            double i = 0;
-            if (!double.TryParse(str, out i))
+            double value = 0;
+            if (!double.TryParse(str, out value))
             {
                 return 0;
             }
-            return i;
+            return value;
         }
         private void GetSuperCenterBomList()
         {
@@ -543,13 +543,13 @@ namespace CompareSuperCenter
                         // The node with the same DataKey in the quotation tree is its counterpart;
                         // cabinets and drawers are compared only when at least one side has
                         // children.
-                        DevComponents.AdvTree.Node tmpNode = advTreeProject.FindNodeByDataKey(node.DataKey);
+                        DevComponents.AdvTree.Node projectNode = advTreeProject.FindNodeByDataKey(node.DataKey);
                         //删除原来已经有的数据，因为这些会导致比较时找不到对应的柜体
-                        RemoveEmptySubNode(tmpNode);
+                        RemoveEmptySubNode(projectNode);
 
-                        if (tmpNode != null && (tmpNode.Nodes.Count > 0 || node.Nodes.Count > 0))
+                        if (projectNode != null && (projectNode.Nodes.Count > 0 || node.Nodes.Count > 0))
                         {
-                            CompareNode(tmpNode, node);
+                            CompareNode(projectNode, node);
                         }
                     }
                     else
@@ -837,11 +837,11 @@ namespace CompareSuperCenter
             if (node.Text.ToLower().IndexOf(key) >= 0)
             {
                 // Every ancestor of a match is expanded so the match can be seen.
-                DevComponents.AdvTree.Node tmpNode = node.Parent;
-                while (tmpNode!=null)
+                DevComponents.AdvTree.Node ancestor = node.Parent;
+                while (ancestor!=null)
                 {
-                    tmpNode.Expand();
-                    tmpNode = tmpNode.Parent;
+                    ancestor.Expand();
+                    ancestor = ancestor.Parent;
                 }
 
                 node.Style = new ElementStyle(System.Drawing.Color.Black, System.Drawing.Color.YellowGreen);
