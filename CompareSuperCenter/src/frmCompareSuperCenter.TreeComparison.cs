@@ -266,10 +266,10 @@ namespace CompareSuperCenter
                             {
                                 if (!isCompareRight.Contains(k))
                                 {
-                                    string leftStirng = leftNode.Nodes[j].Cells[5].Text.Trim() + leftNode.Nodes[j].Cells[1].Text.Trim();
+                                    string leftString = leftNode.Nodes[j].Cells[5].Text.Trim() + leftNode.Nodes[j].Cells[1].Text.Trim();
                                     string rightString = rightNode.Nodes[k].Cells[5].Text.Trim() + rightNode.Nodes[k].Cells[1].Text.Trim();
 
-                                    StringUtils.LevenshteinDistance(leftStirng, rightString, ref distance, false);
+                                    StringUtils.LevenshteinDistance(leftString, rightString, ref distance, false);
 
                                     // Only a similarity above 0.6 is accepted; if no couple passes
                                     // in a round, distanceMax stays 0 and nothing is paired that
@@ -329,50 +329,50 @@ namespace CompareSuperCenter
             }
 
             // Padding makes both sides the same length so rows line up and index-based expansion
-            // and scrolling stay in step. Example: left 5, right 4, 3 paired: count2 = 1 and
-            // count3 = 2; left becomes 3 paired, 2 unpaired, 1 blank; right becomes 3 paired, 2
+            // and scrolling stay in step. Example: left 5, right 4, 3 paired: leftBlankCount = 1 and
+            // rightBlankCount = 2; left becomes 3 paired, 2 unpaired, 1 blank; right becomes 3 paired, 2
             // blanks, 1 unpaired; both have 6 rows.
             int comCount = isCompareRight.Count;
-            int count2 = rightNode.Nodes.Count - comCount;
-            int count3 = leftNode.Nodes.Count - comCount;
+            int leftBlankCount = rightNode.Nodes.Count - comCount;
+            int rightBlankCount = leftNode.Nodes.Count - comCount;
 
             //向两个方向插入有节点
-            if (count2 > 0)
+            if (leftBlankCount > 0)
             {
                 //空白占位节点
-                Node clearNode = new Node("");
-                clearNode.Cells.Add(new Cell(""));
-                clearNode.Cells.Add(new Cell(""));
-                clearNode.Cells.Add(new Cell(""));
-                clearNode.Cells.Add(new Cell(""));
-                clearNode.Cells.Add(new Cell(""));
+                Node leftBlankNode = new Node("");
+                leftBlankNode.Cells.Add(new Cell(""));
+                leftBlankNode.Cells.Add(new Cell(""));
+                leftBlankNode.Cells.Add(new Cell(""));
+                leftBlankNode.Cells.Add(new Cell(""));
+                leftBlankNode.Cells.Add(new Cell(""));
 
-                for (int i = 0; i < count2; i++)
+                for (int i = 0; i < leftBlankCount; i++)
                 {
-                    leftNodeList.Add(clearNode.Copy());
+                    leftNodeList.Add(leftBlankNode.Copy());
                 }
             }
 
-            if (count3 > 0)
+            if (rightBlankCount > 0)
             {
-                Node clearNode2 = new Node("");
-                clearNode2.Cells.Add(new Cell(""));
-                clearNode2.Cells.Add(new Cell(""));
-                clearNode2.Cells.Add(new Cell(""));
-                clearNode2.Cells.Add(new Cell(""));
-                clearNode2.Cells.Add(new Cell(""));
+                Node rightBlankNode = new Node("");
+                rightBlankNode.Cells.Add(new Cell(""));
+                rightBlankNode.Cells.Add(new Cell(""));
+                rightBlankNode.Cells.Add(new Cell(""));
+                rightBlankNode.Cells.Add(new Cell(""));
+                rightBlankNode.Cells.Add(new Cell(""));
 
-                for (int i = 0; i < count3; i++)
+                for (int i = 0; i < rightBlankCount; i++)
                 {
                     if (rightNodeList.Count > 0)
                     {
                         // Right-side blanks go straight after the paired rows, so unpaired left
                         // rows face blanks and unpaired right rows follow them.
-                        rightNodeList.Insert(comCount, clearNode2.Copy());
+                        rightNodeList.Insert(comCount, rightBlankNode.Copy());
                     }
                     else
                     {
-                        rightNodeList.Add(clearNode2.Copy());
+                        rightNodeList.Add(rightBlankNode.Copy());
                     }
                 }
             }
@@ -384,22 +384,22 @@ namespace CompareSuperCenter
             rightNode.Nodes.Clear();
             rightNode.Nodes.AddRange(rightNodeList.ToArray());
 
-            // Far alignment keeps numeric columns right-aligned while coloured red; mystyle2 keeps
+            // Far alignment keeps numeric columns right-aligned while coloured red; redStyle keeps
             // default alignment and is used for the code and name columns.
-            ElementStyle mystyle = new ElementStyle(Color.Red);
-            mystyle.TextAlignment = eStyleTextAlignment.Far;
+            ElementStyle redFarStyle = new ElementStyle(Color.Red);
+            redFarStyle.TextAlignment = eStyleTextAlignment.Far;
 
             // Cell 4 of the parent rows is compared once here.
             if (leftNode.Cells[4].Text != rightNode.Cells[4].Text)
             {
                 //需要对其着色，表示不同
-                leftNode.Cells[4].StyleNormal = mystyle;
-                rightNode.Cells[4].StyleNormal = mystyle;
+                leftNode.Cells[4].StyleNormal = redFarStyle;
+                rightNode.Cells[4].StyleNormal = redFarStyle;
             }
 
 
 
-            ElementStyle mystyle2 = new ElementStyle(Color.Red);
+            ElementStyle redStyle = new ElementStyle(Color.Red);
             if (comCount > 0)
             {
                 for (int i = 0; i < comCount; i++)
@@ -410,10 +410,10 @@ namespace CompareSuperCenter
                     //比较编号
                     if (leftNodeCur.Cells[0].Text.Trim() != rightNodeCur.Cells[0].Text.Trim())
                     {
-                        leftNodeCur.Cells[0].StyleNormal = mystyle2;
-                        rightNodeCur.Cells[0].StyleNormal = mystyle2;
-                        leftNode.Cells[0].StyleNormal = mystyle2;
-                        rightNode.Cells[0].StyleNormal = mystyle2;
+                        leftNodeCur.Cells[0].StyleNormal = redStyle;
+                        rightNodeCur.Cells[0].StyleNormal = redStyle;
+                        leftNode.Cells[0].StyleNormal = redStyle;
+                        rightNode.Cells[0].StyleNormal = redStyle;
 
                         rightNodeCur.DataKeyString = "diff";
                     }
@@ -426,17 +426,17 @@ namespace CompareSuperCenter
                             //如果是名称列，前景色设为红色
                             if (j == 1)
                             {
-                                leftNodeCur.Cells[j].StyleNormal = mystyle2;
-                                rightNodeCur.Cells[j].StyleNormal = mystyle2;
+                                leftNodeCur.Cells[j].StyleNormal = redStyle;
+                                rightNodeCur.Cells[j].StyleNormal = redStyle;
                             }
                             else
                             {
-                                leftNodeCur.Cells[j].StyleNormal = mystyle;
-                                rightNodeCur.Cells[j].StyleNormal = mystyle;
+                                leftNodeCur.Cells[j].StyleNormal = redFarStyle;
+                                rightNodeCur.Cells[j].StyleNormal = redFarStyle;
                             }
 
-                            leftNode.Cells[0].StyleNormal = mystyle2;
-                            rightNode.Cells[0].StyleNormal = mystyle2;
+                            leftNode.Cells[0].StyleNormal = redStyle;
+                            rightNode.Cells[0].StyleNormal = redStyle;
 
                             rightNodeCur.DataKeyString = "diff";
                         }
@@ -462,22 +462,22 @@ namespace CompareSuperCenter
 
                     if (leftNodeCur.Cells[0].Text != "" || leftNodeCur.Cells[1].Text.Trim() != "")
                     {
-                        leftNodeCur.Cells[0].StyleNormal = mystyle2;
+                        leftNodeCur.Cells[0].StyleNormal = redStyle;
 
                         for (int j = 1; j <= 5; j++)
                         {
                             if (j == 1)
                             {
-                                leftNodeCur.Cells[j].StyleNormal = mystyle2;
+                                leftNodeCur.Cells[j].StyleNormal = redStyle;
                             }
                             else
                             {
-                                leftNodeCur.Cells[j].StyleNormal = mystyle;
+                                leftNodeCur.Cells[j].StyleNormal = redFarStyle;
                             }
                         }
 
-                        leftNode.Cells[0].StyleNormal = mystyle2;
-                        rightNode.Cells[0].StyleNormal = mystyle2;
+                        leftNode.Cells[0].StyleNormal = redStyle;
+                        rightNode.Cells[0].StyleNormal = redStyle;
                     }
                 }
 
@@ -487,22 +487,22 @@ namespace CompareSuperCenter
 
                     if (rightNodeCur.Cells[0].Text != "" || rightNodeCur.Cells[1].Text.Trim() != "")
                     {
-                        rightNodeCur.Cells[0].StyleNormal = mystyle2;
+                        rightNodeCur.Cells[0].StyleNormal = redStyle;
 
                         for (int j = 1; j <= 5; j++)
                         {
                             if (j == 1)
                             {
-                                rightNodeCur.Cells[j].StyleNormal = mystyle2;
+                                rightNodeCur.Cells[j].StyleNormal = redStyle;
                             }
                             else
                             {
-                                rightNodeCur.Cells[j].StyleNormal = mystyle;
+                                rightNodeCur.Cells[j].StyleNormal = redFarStyle;
                             }
                         }
 
-                        leftNode.Cells[0].StyleNormal = mystyle2;
-                        rightNode.Cells[0].StyleNormal = mystyle2;
+                        leftNode.Cells[0].StyleNormal = redStyle;
+                        rightNode.Cells[0].StyleNormal = redStyle;
                     }
                 }
 
@@ -511,23 +511,23 @@ namespace CompareSuperCenter
             {
                 // No pairs at all: the parents are flagged, and if one side is empty every row on
                 // the other side is marked as extra.
-                leftNode.Cells[0].StyleNormal = mystyle2;
-                rightNode.Cells[0].StyleNormal = mystyle2;
+                leftNode.Cells[0].StyleNormal = redStyle;
+                rightNode.Cells[0].StyleNormal = redStyle;
 
                 if (leftCount == 0)
                 {
                     foreach (Node node in rightNode.Nodes)
                     {
-                        node.Cells[0].StyleNormal = mystyle2;
+                        node.Cells[0].StyleNormal = redStyle;
                         for (int j = 1; j <= 5; j++)
                         {                            
                             if (j == 1)
                             {
-                                node.Cells[j].StyleNormal = mystyle2;
+                                node.Cells[j].StyleNormal = redStyle;
                             }
                             else
                             {
-                                node.Cells[j].StyleNormal = mystyle;
+                                node.Cells[j].StyleNormal = redFarStyle;
                             }
                         }
                     }
@@ -536,16 +536,16 @@ namespace CompareSuperCenter
                 {
                     foreach (Node node in leftNode.Nodes)
                     {
-                        node.Cells[0].StyleNormal = mystyle2;
+                        node.Cells[0].StyleNormal = redStyle;
                         for (int j = 1; j <= 5; j++)
                         {
                             if (j == 1)
                             {
-                                node.Cells[j].StyleNormal = mystyle2;
+                                node.Cells[j].StyleNormal = redStyle;
                             }
                             else
                             {
-                                node.Cells[j].StyleNormal = mystyle;
+                                node.Cells[j].StyleNormal = redFarStyle;
                             }
                         }
                     }
@@ -578,8 +578,8 @@ namespace CompareSuperCenter
 
             if (rowCount > 0)
             {
-                ElementStyle mystyle2 = new ElementStyle(Color.Red);
-                mystyle2.TextAlignment = eStyleTextAlignment.Far;
+                ElementStyle redFarStyle = new ElementStyle(Color.Red);
+                redFarStyle.TextAlignment = eStyleTextAlignment.Far;
 
                 for (int i = 0; i < rowCount; i++)
                 {
@@ -590,13 +590,13 @@ namespace CompareSuperCenter
                     // coloured only when both refer to the same Tag object.
                     if (leftNodeCur.Tag == rightNodeCur.Tag)
                     {
-                        ElementStyle style = new ElementStyle(Color.Red);
+                        ElementStyle redStyle = new ElementStyle(Color.Red);
 
                         //比较编号
                         if (leftNodeCur.Cells[0].Text != rightNodeCur.Cells[0].Text)
                         {
-                            leftNodeCur.Cells[0].StyleNormal = style;
-                            rightNodeCur.Cells[0].StyleNormal = style;
+                            leftNodeCur.Cells[0].StyleNormal = redStyle;
+                            rightNodeCur.Cells[0].StyleNormal = redStyle;
                         }
 
                         //比较具体数据
@@ -607,13 +607,13 @@ namespace CompareSuperCenter
                                 //如果是名称列，前景色设为红色
                                 if (j == 1)
                                 {
-                                    leftNodeCur.Cells[j].StyleNormal = style;
-                                    rightNodeCur.Cells[j].StyleNormal = style;
+                                    leftNodeCur.Cells[j].StyleNormal = redStyle;
+                                    rightNodeCur.Cells[j].StyleNormal = redStyle;
                                 }
                                 else
                                 {
-                                    leftNodeCur.Cells[j].StyleNormal = mystyle2;
-                                    rightNodeCur.Cells[j].StyleNormal = mystyle2;
+                                    leftNodeCur.Cells[j].StyleNormal = redFarStyle;
+                                    rightNodeCur.Cells[j].StyleNormal = redFarStyle;
                                 }
                             }
                             else if (j == 1)
@@ -682,31 +682,31 @@ namespace CompareSuperCenter
 
             if (lstIndex.Count > 0)
             {
-                Node curNnode = null;
+                Node symNode = null;
                 for (int i = lstIndex.Count - 1; i >= 0; i--)
                 {
                     if (i == lstIndex.Count - 1)
                     {
                         // If the path does not exist in the other tree the walk stops silently.
                         if (advTree.Nodes.Count >= lstIndex[i] + 1)
-                            curNnode = advTree.Nodes[lstIndex[i]];
+                            symNode = advTree.Nodes[lstIndex[i]];
                         else
-                            curNnode = null;
+                            symNode = null;
                     }
                     else
                     {
-                        if (curNnode.Nodes.Count >= lstIndex[i] + 1)
-                            curNnode = curNnode.Nodes[lstIndex[i]];
+                        if (symNode.Nodes.Count >= lstIndex[i] + 1)
+                            symNode = symNode.Nodes[lstIndex[i]];
                         else
-                            curNnode = null;
+                            symNode = null;
                     }
 
-                    if (curNnode == null)
+                    if (symNode == null)
                         return;
 
                     if (i == 0)
                     {
-                        curNnode.Expanded = selectedNode.Expanded;
+                        symNode.Expanded = selectedNode.Expanded;
                     }
                 }
             }
