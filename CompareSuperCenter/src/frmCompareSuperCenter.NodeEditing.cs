@@ -64,7 +64,7 @@ namespace CompareSuperCenter
             try
             {
                 double dblSumPrice = 0;
-                double dblAccessoryTotlalP = 0;
+                double dblAccessoryTotalPrice = 0;
                 // Sums F_SumTotalPrice over every BOM row of the node, and empty values are
                 // skipped. With BOM rows of 100 and 50 and an accessory total of 20, the node
                 // shows 170.
@@ -84,9 +84,9 @@ namespace CompareSuperCenter
                 // the indexer throws and the catch handles it.
                 if (accessoryDs != null && (!string.IsNullOrEmpty(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString())))
                 {
-                    dblAccessoryTotlalP = Convert.ToDouble(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
+                    dblAccessoryTotalPrice = Convert.ToDouble(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
                 }
-                double totalPrice = dblSumPrice + dblAccessoryTotlalP;
+                double totalPrice = dblSumPrice + dblAccessoryTotalPrice;
                 curNode.Cells[4].Text = Velnera.Utils.StringUtils.ConvertDouble(totalPrice);
                 // The root node's price goes to the project record and every other node's price
                 // goes to the project-tree record. The Tag decides which.
@@ -432,7 +432,7 @@ namespace CompareSuperCenter
         {
             NodeCollection ns = advTreeSCenter.SelectedNodes;
             Node checkNode = new Node();
-            Node lastDragNode = new Node();
+            Node centreParentNode = new Node();
             foreach (Node node in ns)
             {
                 // Only product nodes flagged "diff" through DataKeyString are handled; other
@@ -440,7 +440,7 @@ namespace CompareSuperCenter
                 if (node != null && node.Tag.ToString().ToLower() == "product" && node.DataKeyString == "diff")
                 {
                     Node refNode = GetSymNode2(node);
-                    lastDragNode = node.Parent;
+                    centreParentNode = node.Parent;
                     // The matching project-tree parent is found by the same DataKey as the
                     // selected node's parent. If any selected node has no match, the method
                     // returns before the reload below, so earlier updates stay unrefreshed.
@@ -563,12 +563,12 @@ namespace CompareSuperCenter
             {
                 checkNode.Nodes.Clear();
                 LoadBomTree(checkNode.DataKey.ToString(), checkNode);
-                lastDragNode.Nodes.Clear();
-                LoadSCenterBomTree(lastDragNode.DataKey.ToString(), lastDragNode);
-                CompareNode(checkNode, lastDragNode);
+                centreParentNode.Nodes.Clear();
+                LoadSCenterBomTree(centreParentNode.DataKey.ToString(), centreParentNode);
+                CompareNode(checkNode, centreParentNode);
                 if (this._isHiddenSame)
                 {
-                    RemoveCabinetSubNode(lastDragNode);
+                    RemoveCabinetSubNode(centreParentNode);
                 }
             }
         }
@@ -580,15 +580,15 @@ namespace CompareSuperCenter
         {
             NodeCollection ns = advTreeSCenter.SelectedNodes;
             Node checkNode = new Node();
-            Node lastDragNode = new Node();
-            Node first = new Node();
+            Node centreParentNode = new Node();
+            Node lastInsertedNode = new Node();
             foreach (Node node in ns)
             {
                 // Nodes with blank text are skipped because blank rows are remarks. Remarks are
                 // added together with their owning item.
                 if (node.Text.Trim() != "" && node.DataKeyString == "add")
                 {
-                    lastDragNode = node.Parent;
+                    centreParentNode = node.Parent;
 
                     checkNode = advTreeProject.FindNodeByDataKey(node.Parent.DataKey);
                     if (checkNode == null)
@@ -646,7 +646,7 @@ namespace CompareSuperCenter
                     checkNode.Nodes.Add(newNode);
                     // This remembers the last inserted node so it can be found and highlighted
                     // once the tree is rebuilt.
-                    first = newNode;
+                    lastInsertedNode = newNode;
 
                     //插入remark             
                     foreach (Node remarkNode in node.Nodes)
@@ -698,12 +698,12 @@ namespace CompareSuperCenter
                 // node reference.
                 checkNode.Nodes.Clear();
                 LoadBomTree(checkNode.DataKey.ToString(), checkNode);
-                lastDragNode.Nodes.Clear();
-                LoadSCenterBomTree(lastDragNode.DataKey.ToString(), lastDragNode);
-                CompareNode(checkNode, lastDragNode);
-                if (first.DataKey != null)
+                centreParentNode.Nodes.Clear();
+                LoadSCenterBomTree(centreParentNode.DataKey.ToString(), centreParentNode);
+                CompareNode(checkNode, centreParentNode);
+                if (lastInsertedNode.DataKey != null)
                 {
-                    Node searchNode = advTreeProject.FindNodeByDataKey(first.DataKey);
+                    Node searchNode = advTreeProject.FindNodeByDataKey(lastInsertedNode.DataKey);
                     if (searchNode != null)
                     {
                         advTreeProject.SelectedNode = searchNode;
@@ -814,12 +814,12 @@ namespace CompareSuperCenter
         }
         private string GetNodeIsSecondary(DevComponents.AdvTree.Node node)
         {
-            string secodney = "";
+            string category = "";
             if (node.Cells.Count >= 4)
             {
-                secodney = node.Cells[3].Text;
+                category = node.Cells[3].Text;
             }
-            return secodney;
+            return category;
         }
         private string GetNodeFactory(DevComponents.AdvTree.Node node)
         {
