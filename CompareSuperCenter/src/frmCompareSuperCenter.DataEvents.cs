@@ -549,19 +549,19 @@ namespace CompareSuperCenter
             // The selection takes the folder ID and the type filter built into appr.
             DataRow[] drs = InputDataSource.Tables["T_BOM"].Select(s);
 
-            double Price = 0, CostPrice = 0;
+            double totalPrice = 0, totalCostPrice = 0;
             double price = 0;
             foreach (DataRow dr in drs)
             {
                 // Empty price, cost or quantity cells count as 0; any other text must parse as a
                 // double or double.Parse throws.
                 price = dr["F_Market_Price"].ToString() == "" ? 0 : double.Parse(dr["F_Market_Price"].ToString());
-                double cprice = dr["F_Cost_Price"].ToString() == "" ? 0 : double.Parse(dr["F_Cost_Price"].ToString());
-                double num =  dr["F_Numbers"].ToString() == "" ? 0 : double.Parse(dr["F_Numbers"].ToString());
+                double costPrice = dr["F_Cost_Price"].ToString() == "" ? 0 : double.Parse(dr["F_Cost_Price"].ToString());
+                double quantity =  dr["F_Numbers"].ToString() == "" ? 0 : double.Parse(dr["F_Numbers"].ToString());
                 // Market and cost totals are sums of unit price times quantity, e.g. rows (10 x 2)
                 // and (5 x 4) give 40.
-                Price += price * num;
-                CostPrice += cprice * num;
+                totalPrice += price * quantity;
+                totalCostPrice += costPrice * quantity;
             }
 
 
@@ -569,7 +569,7 @@ namespace CompareSuperCenter
             DataTable dt = new DataTable();
             dt.Columns.Add("F_SumTotalPrice", typeof(double));
             dt.Columns.Add("F_SumCostPrice", typeof(double));
-            dt.Rows.Add(new object[] { Price, CostPrice });
+            dt.Rows.Add(new object[] { totalPrice, totalCostPrice });
             ds.Tables.Add(dt);
 
             return ds;

@@ -736,16 +736,16 @@ namespace CompareSuperCenter
                         nodeProduct.Nodes.Add(nodeAppendixProduct);
                     }
 
-                    double num = DoubleParse(rowBom["F_Numbers"].ToString());
+                    double quantity = DoubleParse(rowBom["F_Numbers"].ToString());
                     if (!string.IsNullOrEmpty(rowBom["F_Remark"].ToString()))
                     {
                         // F_Remark holds the display model and can carry a quantity override after
                         // '≌'. The override must parse as a number, or double.Parse throws.
-                        string[] data = rowBom["F_Remark"].ToString().Split('≌');
-                        nodeProduct.Cells[1].Text = data[0];
-                        if (data.Length > 1)
+                        string[] remarkParts = rowBom["F_Remark"].ToString().Split('≌');
+                        nodeProduct.Cells[1].Text = remarkParts[0];
+                        if (remarkParts.Length > 1)
                         {
-                            num = double.Parse(data[1]);
+                            quantity = double.Parse(remarkParts[1]);
                         }
                     }
                     else
@@ -755,7 +755,7 @@ namespace CompareSuperCenter
                     }
                     // The quantity shown may come from the remark while the price total above
                     // still used F_Numbers, so the two can disagree.
-                    nodeProduct.Cells[2].Text = num.ToString() + rowBom["F_Unit"].ToString();
+                    nodeProduct.Cells[2].Text = quantity.ToString() + rowBom["F_Unit"].ToString();
                     nodeProduct.Cells[4].Text = StringUtils.ConvertDouble(price);
                 }
             }
