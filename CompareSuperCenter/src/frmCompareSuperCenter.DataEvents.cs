@@ -425,17 +425,17 @@ namespace CompareSuperCenter
 
                 private DataSet GetProjectTree2(string F_ParentID)
         {
-            string s ="";
+            string filter ="";
             // The project ID marks the root, whose folders have an empty or null F_ParentID.
             if (F_ParentID == _F_Project_ID)
             {
-               s = "F_ParentID='' or F_ParentID is NULL";
+               filter = "F_ParentID='' or F_ParentID is NULL";
             }
             else
             {
                 // Single quotes are doubled so an ID containing a quote stays a valid string
                 // literal in the DataTable filter.
-                s = "F_ParentID = '" + F_ParentID.Replace("'", "''") + "'";
+                filter = "F_ParentID = '" + F_ParentID.Replace("'", "''") + "'";
             }
 
             DataSet ds = new DataSet();
@@ -444,7 +444,7 @@ namespace CompareSuperCenter
             DataTable dt = InputDataSource.Tables["T_Project_Tree"].Clone();
             ds.Tables.Add(dt);
 
-            DataRow[] drs = InputDataSource.Tables["T_Project_Tree"].Select(s, "F_OrderID");
+            DataRow[] drs = InputDataSource.Tables["T_Project_Tree"].Select(filter, "F_OrderID");
 
             foreach (DataRow dr in drs)
             {
@@ -509,45 +509,45 @@ namespace CompareSuperCenter
         {
             // IsSecondaryType picks a T_DataType or F_IsSecondary filter; unknown values and "all"
             // add no filter.
-            string appr = "";
+            string typeFilter = "";
            switch (IsSecondaryType)
             {
                 case ("all"):
                     { break; }
                 case ("primary"):
-                    { appr = " and T_DataType=" + (int)DataType.Product + " and F_IsSecondary=" + (int)IsSecondaryType_en.一次侧; break; }
+                    { typeFilter = " and T_DataType=" + (int)DataType.Product + " and F_IsSecondary=" + (int)IsSecondaryType_en.一次侧; break; }
                 case ("secondary"):
-                    { appr = " and T_DataType=" + (int)DataType.Product + " and  ( F_IsSecondary=" + (int)IsSecondaryType_en.二次侧 + " or  F_IsSecondary="+ (int)IsSecondaryType_en.不区分 +")"; break; }
+                    { typeFilter = " and T_DataType=" + (int)DataType.Product + " and  ( F_IsSecondary=" + (int)IsSecondaryType_en.二次侧 + " or  F_IsSecondary="+ (int)IsSecondaryType_en.不区分 +")"; break; }
                 // These cases parse the case label itself into DataType, so each label must match
                 // an enum member name exactly.
                 case ("Product"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("BusCu"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("BusAl"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("Cabinet"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("Drawer"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("Price"):
-                    { appr = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
+                    { typeFilter = " and T_DataType=" + (int)(DataType)Enum.Parse(typeof(DataType), IsSecondaryType); break; }
                 case ("Accessories"):
-                    { appr = " and (T_DataType=" + (int)DataType.Accessories + " or T_DataType=" + (int)DataType.BasePositionFee + ")"; break; }
+                    { typeFilter = " and (T_DataType=" + (int)DataType.Accessories + " or T_DataType=" + (int)DataType.BasePositionFee + ")"; break; }
                 case ("AccessoriesProduct"):
-                    { appr = " and (T_DataType=" + (int)DataType.Accessories + " or T_DataType=" + (int)DataType.BasePositionFee + ")"; break; }
+                    { typeFilter = " and (T_DataType=" + (int)DataType.Accessories + " or T_DataType=" + (int)DataType.BasePositionFee + ")"; break; }
                 default:
                     { break; }
             }
-            string s = "F_ProjectTree_ID = '" + F_ProjectTree_ID.Replace("'", "''") + "'";
-            if (!string.IsNullOrEmpty(appr))
+            string filter = "F_ProjectTree_ID = '" + F_ProjectTree_ID.Replace("'", "''") + "'";
+            if (!string.IsNullOrEmpty(typeFilter))
             {
-                 s += appr;
+                 filter += typeFilter;
             }
            
             
-            // The selection takes the folder ID and the type filter built into appr.
-            DataRow[] drs = InputDataSource.Tables["T_BOM"].Select(s);
+            // The selection takes the folder ID and the type filter built above.
+            DataRow[] drs = InputDataSource.Tables["T_BOM"].Select(filter);
 
             double totalPrice = 0, totalCostPrice = 0;
             double price = 0;
@@ -578,22 +578,22 @@ namespace CompareSuperCenter
         {
 
 
-            string s = "";
+            string filter = "";
             // Same root rule as GetProjectTree2: the project ID selects folders with no parent.
             if (F_ParentID == _F_Project_ID)
             {
-                s = "F_ParentID='' or F_ParentID is NULL";
+                filter = "F_ParentID='' or F_ParentID is NULL";
             }
             else
             {
-                s = "F_ParentID = '" + F_ParentID.Replace("'", "''") + "'";
+                filter = "F_ParentID = '" + F_ParentID.Replace("'", "''") + "'";
             }
 
             
 
 
 
-            DataRow[] drs=InputDataSource.Tables["T_Project_Tree"].Select(s);
+            DataRow[] drs=InputDataSource.Tables["T_Project_Tree"].Select(filter);
 
             double dProjectTreeTotal = 0;
             double dNumber;
