@@ -167,10 +167,10 @@ namespace CompareSuperCenter
             List<Node> rightNodeList = new List<Node>();
 
             //用于保存已经比较过的项
-            List<int> isCompareLeft = new List<int>();
+            List<int> pairedLeft = new List<int>();
             // Indexes of children already paired on each side; the same position in both lists is
             // one pair, so the order of adds keeps left and right aligned.
-            List<int> isCompareRight = new List<int>();
+            List<int> pairedRight = new List<int>();
 
             //先排序，用于快速比较
             if (_isSuperWorks)
@@ -194,11 +194,11 @@ namespace CompareSuperCenter
                 //找到右边三相同SymId的节点
                 for (int j = 0; j < rightNode.Nodes.Count; j++)
                 {
-                    if (!isCompareRight.Contains(j) && leftNode.Nodes[i].DataKey.ToString() == rightNode.Nodes[j].DataKey.ToString())
+                    if (!pairedRight.Contains(j) && leftNode.Nodes[i].DataKey.ToString() == rightNode.Nodes[j].DataKey.ToString())
                     {
                         //找到相同的节点，把左右两边都保存起来
-                        isCompareLeft.Add(i);
-                        isCompareRight.Add(j);
+                        pairedLeft.Add(i);
+                        pairedRight.Add(j);
 
                         break;
                     }
@@ -208,18 +208,18 @@ namespace CompareSuperCenter
             //在根据编号和名称查找相同项
             for (int i = 0; i < leftNode.Nodes.Count; i++)
             {
-                if (!isCompareLeft.Contains(i))
+                if (!pairedLeft.Contains(i))
                 {
                     for (int j = 0; j < rightNode.Nodes.Count; j++)
                     {
-                        if (!isCompareRight.Contains(j))
+                        if (!pairedRight.Contains(j))
                         {
                             if (_isSuperWorks)
                             {
                                 if (leftNode.Nodes[i].Cells[1].Text.Trim() == rightNode.Nodes[j].Cells[1].Text.Trim())
                                 {
-                                    isCompareLeft.Add(i);
-                                    isCompareRight.Add(j);
+                                    pairedLeft.Add(i);
+                                    pairedRight.Add(j);
 
                                     break;
                                 }
@@ -229,8 +229,8 @@ namespace CompareSuperCenter
                                 if (leftNode.Nodes[i].Cells[5].Text.Trim() + leftNode.Nodes[i].Cells[1].Text.Trim() ==
                                     rightNode.Nodes[j].Cells[5].Text.Trim() + rightNode.Nodes[j].Cells[1].Text.Trim())
                                 {
-                                    isCompareLeft.Add(i);
-                                    isCompareRight.Add(j);
+                                    pairedLeft.Add(i);
+                                    pairedRight.Add(j);
 
                                     break;
                                 }
@@ -245,8 +245,8 @@ namespace CompareSuperCenter
             if (!_isSuperWorks)
             {
                 //先判断剩下的两节点中相比较较少的那个节点的个数
-                int leftNodesMinus = leftNode.Nodes.Count - isCompareLeft.Count;
-                int rightNodesMinus = rightNode.Nodes.Count - isCompareRight.Count;
+                int leftNodesMinus = leftNode.Nodes.Count - pairedLeft.Count;
+                int rightNodesMinus = rightNode.Nodes.Count - pairedRight.Count;
 
                 // Example: 5 unpaired on the left and 3 on the right gives 3 rounds.
                 int count = leftNodesMinus > rightNodesMinus ? rightNodesMinus : leftNodesMinus;
@@ -260,11 +260,11 @@ namespace CompareSuperCenter
 
                     for (int j = 0; j < leftNode.Nodes.Count; j++)
                     {
-                        if (!isCompareLeft.Contains(j))
+                        if (!pairedLeft.Contains(j))
                         {
                             for (int k = 0; k < rightNode.Nodes.Count; k++)
                             {
-                                if (!isCompareRight.Contains(k))
+                                if (!pairedRight.Contains(k))
                                 {
                                     string leftString = leftNode.Nodes[j].Cells[5].Text.Trim() + leftNode.Nodes[j].Cells[1].Text.Trim();
                                     string rightString = rightNode.Nodes[k].Cells[5].Text.Trim() + rightNode.Nodes[k].Cells[1].Text.Trim();
@@ -287,30 +287,30 @@ namespace CompareSuperCenter
 
                     if (distanceMax > 0.00)
                     {
-                        isCompareRight.Add(rowRight);
-                        isCompareLeft.Add(rowLeft);
+                        pairedRight.Add(rowRight);
+                        pairedLeft.Add(rowLeft);
                     }
                 }
             }
 
             // Paired children are copied first and in pairing order, so index i on the left and
             // index i on the right are the same item for every i below comCount.
-            for (int i = 0; i < (isCompareLeft.Count); i++)
+            for (int i = 0; i < (pairedLeft.Count); i++)
             {
                 //负责拷贝子节点
-                Node curNode = CopyNode(leftNode.Nodes[isCompareLeft[i]]);
+                Node curNode = CopyNode(leftNode.Nodes[pairedLeft[i]]);
                 leftNodeList.Add(curNode);
             }
-            for (int i = 0; i < isCompareRight.Count; i++)
+            for (int i = 0; i < pairedRight.Count; i++)
             {
-                Node curNode = CopyNode(rightNode.Nodes[isCompareRight[i]]);
+                Node curNode = CopyNode(rightNode.Nodes[pairedRight[i]]);
                 rightNodeList.Add(curNode);
             }
 
             //将左边没有比较过的添加进leftNodeList
             for (int i = 0; i < leftNode.Nodes.Count; i++)
             {
-                if (!isCompareLeft.Contains(i))
+                if (!pairedLeft.Contains(i))
                 {
                     leftNodeList.Add(CopyNode(leftNode.Nodes[i]));
                 }
@@ -321,7 +321,7 @@ namespace CompareSuperCenter
             {
                 // Right-side children with no partner are tagged "add" before copying so the copy
                 // carries the tag; the node click handler uses it to offer the add menu.
-                if (!isCompareRight.Contains(i))
+                if (!pairedRight.Contains(i))
                 {
                     rightNode.Nodes[i].DataKeyString = "add";
                     rightNodeList.Add(CopyNode(rightNode.Nodes[i]));
@@ -332,7 +332,7 @@ namespace CompareSuperCenter
             // and scrolling stay in step. Example: left 5, right 4, 3 paired: leftBlankCount = 1 and
             // rightBlankCount = 2; left becomes 3 paired, 2 unpaired, 1 blank; right becomes 3 paired, 2
             // blanks, 1 unpaired; both have 6 rows.
-            int comCount = isCompareRight.Count;
+            int comCount = pairedRight.Count;
             int leftBlankCount = rightNode.Nodes.Count - comCount;
             int rightBlankCount = leftNode.Nodes.Count - comCount;
 
@@ -959,7 +959,7 @@ namespace CompareSuperCenter
             List<Node> rightNodeList = new List<Node>();
 
             //用于保存已经比较过的项
-            List<int> isCompare = new List<int>();
+            List<int> sameRows = new List<int>();
 
 
             leftNode.Nodes.CopyTo(leftNodes, 0);
@@ -984,14 +984,14 @@ namespace CompareSuperCenter
 
                 if (isSame)
                 {
-                    isCompare.Add(i);
+                    sameRows.Add(i);
                 }
             }
 
             // Only rows that differ are kept, on both sides together, so the trees remain aligned.
             for (int i = 0; i < rightNode.Nodes.Count; i++)
             {
-                if (!isCompare.Contains(i))
+                if (!sameRows.Contains(i))
                 {
                     leftNodeList.Add(CopyNode(leftNode.Nodes[i]));
                     rightNodeList.Add(CopyNode(rightNode.Nodes[i]));
