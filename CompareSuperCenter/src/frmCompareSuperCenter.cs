@@ -43,20 +43,20 @@ namespace CompareSuperCenter
         private ButtonItem buttonItemDelete;
         private ButtonItem buttonItemUpdate;
         private ButtonItem buttonItemCopy;
-        private My_string_In_DataSet_Out_EventHandler ProjectTreeQueried;
-        private My_string_In_DataSet_Out_EventHandler CabinetBomQueried;
-        private My_string_In_DataSet_Out_EventHandler CabinetTreeQueried;
-        private My_2string_In_DataSet_Out_EventHandler MemberQueried;
-        private My_2string_In_DataSet_Out_EventHandler BomVersionQueried;
-        private My_BomDTO_In_void_Out_EventHandler BomSaved;
-        private My_string_In_void_Out_EventHandler MessageRaised;
-        private My_ProjectInfoDTO_In_void_Out_EventHandler ProjectInfoChanged;
-        private My_ProjectTreeDTO_In_void_Out_EventHandler ProjectTreeChanged;
-        private My_ProjectTreeDTO_In_int_Out_EventHandler ProjectTreeValidated;
-        private My_string_In_void_Out_EventHandler StatusRaised;
-        private My_DataSet_In_void_Out_EventHandler DataSetApplied;
-        private System.EventHandler ViewRefreshRequested;
-        private System.EventHandler SelectionChangedHandler;
+        private My_string_In_DataSet_Out_EventHandler getProjectTreeEvent;
+        private My_string_In_DataSet_Out_EventHandler getBomEvent;
+        private My_string_In_DataSet_Out_EventHandler getBomsEvent;
+        private My_2string_In_DataSet_Out_EventHandler getTotalBomsEvent;
+        private My_2string_In_DataSet_Out_EventHandler projectTreeGetTotalPriceEvent;
+        private My_BomDTO_In_void_Out_EventHandler insertBomEvent;
+        private My_string_In_void_Out_EventHandler deleteBomEvent;
+        private My_ProjectInfoDTO_In_void_Out_EventHandler projectInfoUpdatePriceEvent;
+        private My_ProjectTreeDTO_In_void_Out_EventHandler projectTreeUpdatePriceEvent;
+        private My_ProjectTreeDTO_In_int_Out_EventHandler insertProjectTreeEvent;
+        private My_string_In_void_Out_EventHandler deleteProjectTreeEvent;
+        private My_DataSet_In_void_Out_EventHandler copyCenterTreeNodesEvent;
+        private System.EventHandler beginTransaction;
+        private System.EventHandler commitTransaction;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private DevComponents.AdvTree.AdvTree advTreeProject;
@@ -736,16 +736,16 @@ namespace CompareSuperCenter
                         nodeProduct.Nodes.Add(nodeAppendixProduct);
                     }
 
-                    double num = DoubleParse(rowBom["F_Numbers"].ToString());
+                    double quantity = DoubleParse(rowBom["F_Numbers"].ToString());
                     if (!string.IsNullOrEmpty(rowBom["F_Remark"].ToString()))
                     {
                         // F_Remark holds the display model and can carry a quantity override after
                         // '≌'. The override must parse as a number, or double.Parse throws.
-                        string[] data = rowBom["F_Remark"].ToString().Split('≌');
-                        nodeProduct.Cells[1].Text = data[0].ToString() ;
-                        if (data.Length > 1)
+                        string[] remarkParts = rowBom["F_Remark"].ToString().Split('≌');
+                        nodeProduct.Cells[1].Text = remarkParts[0];
+                        if (remarkParts.Length > 1)
                         {
-                            num = double.Parse(data[1]);
+                            quantity = double.Parse(remarkParts[1]);
                         }
                     }
                     else
@@ -755,7 +755,7 @@ namespace CompareSuperCenter
                     }
                     // The quantity shown may come from the remark while the price total above
                     // still used F_Numbers, so the two can disagree.
-                    nodeProduct.Cells[2].Text = num.ToString() + rowBom["F_Unit"].ToString();
+                    nodeProduct.Cells[2].Text = quantity.ToString() + rowBom["F_Unit"].ToString();
                     nodeProduct.Cells[4].Text = StringUtils.ConvertDouble(price);
                 }
             }
@@ -809,8 +809,7 @@ namespace CompareSuperCenter
                         // the label already there and keeps it once.
                         if (this.comboBoxEx1.SelectedIndex == 0 && !node.Text.EndsWith("(" + version + " )"))
                         {
-                            string cabinetService = node.Text + "(" + version + " )";
-                            node.Text = cabinetService;
+                            node.Text = node.Text + "(" + version + " )";
                         }
 
                         setTreeNode(node, bomRows[0]["F_BOM_XML"].ToString());

@@ -64,7 +64,7 @@ namespace CompareSuperCenter
             try
             {
                 double dblSumPrice = 0;
-                double dblAccessoryTotlalP = 0;
+                double dblAccessoryTotalPrice = 0;
                 // Sums F_SumTotalPrice over every BOM row of the node, and empty values are
                 // skipped. With BOM rows of 100 and 50 and an accessory total of 20, the node
                 // shows 170.
@@ -84,9 +84,9 @@ namespace CompareSuperCenter
                 // the indexer throws and the catch handles it.
                 if (accessoryDs != null && (!string.IsNullOrEmpty(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString())))
                 {
-                    dblAccessoryTotlalP = Convert.ToDouble(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
+                    dblAccessoryTotalPrice = Convert.ToDouble(accessoryDs.Tables[0].Rows[0]["F_SumTotalPrice"].ToString());
                 }
-                double totalPrice = dblSumPrice + dblAccessoryTotlalP;
+                double totalPrice = dblSumPrice + dblAccessoryTotalPrice;
                 curNode.Cells[4].Text = Velnera.Utils.StringUtils.ConvertDouble(totalPrice);
                 // The root node's price goes to the project record and every other node's price
                 // goes to the project-tree record. The Tag decides which.
@@ -140,10 +140,9 @@ namespace CompareSuperCenter
                 case "folder":
                     {
                         #region 插入新文件夹
-                        ProjectTreeDTO projectTreeDTO;
 
                         //参数依次按顺序
-                        projectTreeDTO = new ProjectTreeDTO
+                        ProjectTreeDTO projectTreeDTO = new ProjectTreeDTO
                             (
                                 Guid.NewGuid(),                                         //主键GUID,
                                 node.Text,                                              //F_Nameg 文件名
@@ -156,7 +155,7 @@ namespace CompareSuperCenter
                                  1,                 //F_PlatePartsVersion  板件库版本号
             "",                 //F_Designer 设计师
             "", //F_LastModifyTime  最后修改时间
-            CabinetStyle.None,  //橱柜的样式方案（手动，自动。。。。。。）
+            CabinetStyle.Folder,  //橱柜的样式方案（手动，自动。。。。。。）
             "",  //F_CPContractNO  超级橱柜合同号（SuperWorks，操作超级橱柜管理系统）
             "",                 //存区域
             "", //工作人员
@@ -208,7 +207,7 @@ namespace CompareSuperCenter
                              (int)GetNodeNumber(node),                 //F_PlatePartsVersion  板件库版本号
             "",                 //F_Designer 设计师
             "",   //F_LastModifyTime  最后修改时间
-            0,  //橱柜的样式方案（手动，自动。。。。。。）
+            CabinetStyle.Cabinet,  //橱柜的样式方案（手动，自动。。。。。。）
             "",  //F_CPContractNO 超级橱柜合同号（SuperWorks，操作超级橱柜管理系统）
             "",                 //存区域
             "", //工作人员
@@ -241,11 +240,10 @@ namespace CompareSuperCenter
                 case "product":
                     {
                         #region 插入物料
-                        BomDTO bomDTO;
 
                         //参照产品手动添加：产品 --》物料
                         //F_ProjectTree_ID 插入的值   parentNode.DataKey 选中的值
-                        bomDTO = new BomDTO
+                        BomDTO bomDTO = new BomDTO
                             (
                               Guid.NewGuid(),                           //主键GUID,
                               new Guid(newParentNode.DataKey.ToString()),//所在节点GUID,
@@ -434,7 +432,7 @@ namespace CompareSuperCenter
         {
             NodeCollection ns = advTreeSCenter.SelectedNodes;
             Node checkNode = new Node();
-            Node lastDragNode = new Node();
+            Node centreParentNode = new Node();
             foreach (Node node in ns)
             {
                 // Only product nodes flagged "diff" through DataKeyString are handled; other
@@ -442,7 +440,7 @@ namespace CompareSuperCenter
                 if (node != null && node.Tag.ToString().ToLower() == "product" && node.DataKeyString == "diff")
                 {
                     Node refNode = GetSymNode2(node);
-                    lastDragNode = node.Parent;
+                    centreParentNode = node.Parent;
                     // The matching project-tree parent is found by the same DataKey as the
                     // selected node's parent. If any selected node has no match, the method
                     // returns before the reload below, so earlier updates stay unrefreshed.
@@ -455,39 +453,37 @@ namespace CompareSuperCenter
                     Guid insGuid = Guid.NewGuid();
                     Guid pGuid = new Guid(checkNode.DataKey.ToString());
                     Guid subPGuid = Guid.Empty;
-                    int F_NNumber = 1;
-                    string F_Title = "";
-                    double F_N_Number = 0;
-                    double F_Numbers = 0;
+                    int orderID = 1;
+                    string name = "";
+                    double numbers = 0;
+                    double price = 0;
 
                     //如果包含附件，用附件
                     if (node.Nodes.Count > 0 && node.Text.EndsWith("+附件"))
                     {
-                        F_Title = node.Nodes[0].Text;
-                        F_N_Number = GetNodeNumber(node.Nodes[0]);
-                        F_Numbers = GetNodePrice(node.Nodes[0]);
+                        name = node.Nodes[0].Text;
+                        numbers = GetNodeNumber(node.Nodes[0]);
+                        price = GetNodePrice(node.Nodes[0]);
                     }
                     else
                     {
-                        F_Title = node.Text;
-                        F_N_Number = GetNodeNumber(node);
-                        F_Numbers = GetNodePrice(node);
+                        name = node.Text;
+                        numbers = GetNodeNumber(node);
+                        price = GetNodePrice(node);
                     }
-                    string F_Material = GetNodeModel(node);
-                    string F_Unit = GetNodeUnit(node);
-                    string F_Manufacturer = GetNodeFactory(node);
-                    string F_TotalPartsCount = "";
-                    double F_Counts = 1;
-                    double F_MarkedPrice = 0;
-                    // This passes the node's price in the F_DelCount slot, the market price, as the
-                    // add path does.
-                    double F_DelCount = GetNodePrice(node);
-                    double F_PartsCount = 0;
-                    string F_CommandInfo = "";
+                    string model = GetNodeModel(node);
+                    string unit = GetNodeUnit(node);
+                    string manufacturer = GetNodeFactory(node);
+                    string series = "";
+                    double discount = 1;
+                    // This passes the node's own price as the market price, as the add path does.
+                    double marketPrice = GetNodePrice(node);
+                    double quotationFactor = 0;
+                    string supplier = "";
 
                     BomDTO dto = new BomDTO
                          (
-                             insGuid, pGuid, subPGuid, F_NNumber, F_Title, F_Material, F_Unit, F_N_Number, F_Manufacturer, F_TotalPartsCount, F_Numbers, F_Counts, F_Numbers, F_PartsCount, F_DelCount, 0, F_CommandInfo, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
+                             insGuid, pGuid, subPGuid, orderID, name, model, unit, numbers, manufacturer, series, price, discount, price, quotationFactor, marketPrice, 0, supplier, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
                              DataSourcesType.Superworks, "",
    
                              "",
@@ -567,12 +563,12 @@ namespace CompareSuperCenter
             {
                 checkNode.Nodes.Clear();
                 LoadBomTree(checkNode.DataKey.ToString(), checkNode);
-                lastDragNode.Nodes.Clear();
-                LoadSCenterBomTree(lastDragNode.DataKey.ToString(), lastDragNode);
-                CompareNode(checkNode, lastDragNode);
+                centreParentNode.Nodes.Clear();
+                LoadSCenterBomTree(centreParentNode.DataKey.ToString(), centreParentNode);
+                CompareNode(checkNode, centreParentNode);
                 if (this._isHiddenSame)
                 {
-                    RemoveCabinetSubNode(lastDragNode);
+                    RemoveCabinetSubNode(centreParentNode);
                 }
             }
         }
@@ -584,15 +580,15 @@ namespace CompareSuperCenter
         {
             NodeCollection ns = advTreeSCenter.SelectedNodes;
             Node checkNode = new Node();
-            Node lastDragNode = new Node();
-            Node first = new Node();
+            Node centreParentNode = new Node();
+            Node lastInsertedNode = new Node();
             foreach (Node node in ns)
             {
                 // Nodes with blank text are skipped because blank rows are remarks. Remarks are
                 // added together with their owning item.
                 if (node.Text.Trim() != "" && node.DataKeyString == "add")
                 {
-                    lastDragNode = node.Parent;
+                    centreParentNode = node.Parent;
 
                     checkNode = advTreeProject.FindNodeByDataKey(node.Parent.DataKey);
                     if (checkNode == null)
@@ -602,38 +598,37 @@ namespace CompareSuperCenter
                     Guid insGuid = Guid.NewGuid();
                     Guid pGuid = new Guid(checkNode.DataKey.ToString());
                     Guid subPGuid = Guid.Empty;
-                    int F_NNumber = 1;
-                    string F_Title = "";
-                    double F_N_Number = 0;
-                    double F_Numbers = 0;
+                    int orderID = 1;
+                    string name = "";
+                    double numbers = 0;
+                    double price = 0;
 
                     //如果包含附件，用附件
                     if (node.Nodes.Count > 0 && node.Text.EndsWith("+附件"))
                     {
-                        F_Title = node.Nodes[0].Text;
-                        F_N_Number = GetNodeNumber(node.Nodes[0]);
-                        F_Numbers = GetNodePrice(node.Nodes[0]);
+                        name = node.Nodes[0].Text;
+                        numbers = GetNodeNumber(node.Nodes[0]);
+                        price = GetNodePrice(node.Nodes[0]);
                     }
                     else
                     {
-                        F_Title = node.Text;
-                        F_N_Number = GetNodeNumber(node);
-                        F_Numbers = GetNodePrice(node);
+                        name = node.Text;
+                        numbers = GetNodeNumber(node);
+                        price = GetNodePrice(node);
                     }
-                    string F_Material = GetNodeModel(node);
-                    string F_Unit = GetNodeUnit(node);
-                    string F_Manufacturer = GetNodeFactory(node);
-                    string F_TotalPartsCount = "";
-                    double F_Counts = 1;
-                    double F_MarkedPrice = 0;
-                    double F_DelCount = GetNodePrice(node);
-                    double F_PartsCount = 0;
-                    string F_CommandInfo = "";
+                    string model = GetNodeModel(node);
+                    string unit = GetNodeUnit(node);
+                    string manufacturer = GetNodeFactory(node);
+                    string series = "";
+                    double discount = 1;
+                    double marketPrice = GetNodePrice(node);
+                    double quotationFactor = 0;
+                    string supplier = "";
 
 
                     BomDTO dto = new BomDTO
                          (
-                             insGuid, pGuid, subPGuid, F_NNumber, F_Title, F_Material, F_Unit, F_N_Number, F_Manufacturer, F_TotalPartsCount, F_Numbers, F_Counts, F_Numbers, F_PartsCount, F_DelCount, 0, F_CommandInfo, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
+                             insGuid, pGuid, subPGuid, orderID, name, model, unit, numbers, manufacturer, series, price, discount, price, quotationFactor, marketPrice, 0, supplier, BomDTO.GetBOMDataTypeFromString(GetNodeIsSecondary(node)),
                              DataSourcesType.Superworks, "",
 
                                 "",
@@ -651,7 +646,7 @@ namespace CompareSuperCenter
                     checkNode.Nodes.Add(newNode);
                     // This remembers the last inserted node so it can be found and highlighted
                     // once the tree is rebuilt.
-                    first = newNode;
+                    lastInsertedNode = newNode;
 
                     //插入remark             
                     foreach (Node remarkNode in node.Nodes)
@@ -703,12 +698,12 @@ namespace CompareSuperCenter
                 // node reference.
                 checkNode.Nodes.Clear();
                 LoadBomTree(checkNode.DataKey.ToString(), checkNode);
-                lastDragNode.Nodes.Clear();
-                LoadSCenterBomTree(lastDragNode.DataKey.ToString(), lastDragNode);
-                CompareNode(checkNode, lastDragNode);
-                if (first.DataKey != null)
+                centreParentNode.Nodes.Clear();
+                LoadSCenterBomTree(centreParentNode.DataKey.ToString(), centreParentNode);
+                CompareNode(checkNode, centreParentNode);
+                if (lastInsertedNode.DataKey != null)
                 {
-                    Node searchNode = advTreeProject.FindNodeByDataKey(first.DataKey);
+                    Node searchNode = advTreeProject.FindNodeByDataKey(lastInsertedNode.DataKey);
                     if (searchNode != null)
                     {
                         advTreeProject.SelectedNode = searchNode;
@@ -759,7 +754,7 @@ namespace CompareSuperCenter
             double price = 0;
             if (node.Cells.Count >= 5)
             {
-                string nodePrice = node.Cells[4].Text.ToString();
+                string nodePrice = node.Cells[4].Text;
                 if (nodePrice != "")
                 {
                     price = Convert.ToDouble(nodePrice);
@@ -777,7 +772,7 @@ namespace CompareSuperCenter
             // Cell 2 holds the count with its unit appended, so at least three cells are needed.
             if (node.Cells.Count >= 3)
             {
-                string nodeNumbers = node.Cells[2].Text.ToString();
+                string nodeNumbers = node.Cells[2].Text;
                 string strTemp = "";
                 foreach (char c in nodeNumbers)
                 {
@@ -797,7 +792,7 @@ namespace CompareSuperCenter
             string unit = string.Empty;
             if (node.Cells.Count >= 3)
             {
-                string nodeNumbers = node.Cells[2].Text.ToString();
+                string nodeNumbers = node.Cells[2].Text;
                 foreach (char c in nodeNumbers)
                 {
                     if (Char.IsNumber(c) || c == '.')
@@ -813,25 +808,25 @@ namespace CompareSuperCenter
             string model = "";
             if (node.Cells.Count >= 2)
             {
-                model = node.Cells[1].Text.ToString();
+                model = node.Cells[1].Text;
             }
             return model;
         }
         private string GetNodeIsSecondary(DevComponents.AdvTree.Node node)
         {
-            string secodney = "";
+            string category = "";
             if (node.Cells.Count >= 4)
             {
-                secodney = node.Cells[3].Text.ToString();
+                category = node.Cells[3].Text;
             }
-            return secodney;
+            return category;
         }
         private string GetNodeFactory(DevComponents.AdvTree.Node node)
         {
             string factory = "";
             if (node.Cells.Count >= 6)
             {
-                factory = node.Cells[5].Text.ToString();
+                factory = node.Cells[5].Text;
             }
             return factory;
         }
@@ -840,7 +835,7 @@ namespace CompareSuperCenter
             string OrderNO = "";
             if (node.Cells.Count >= 7)
             {
-                OrderNO = node.Cells[6].Text.ToString();
+                OrderNO = node.Cells[6].Text;
             }
             return OrderNO;
         }
