@@ -1348,7 +1348,7 @@ namespace TaskImportControl
                 for (int i = 0; i < parentDrs.Length; i++)
                 {
                     DataRow parentDr = parentDrs[i];
-                    bool flag = false;
+                    bool appConflict = false;
                     bool isDelete = false;
                     List<DataRow> locals = new List<DataRow>();//不能为null不然operator '==' cannot be applied to operands of type 'System.Collections.Generic.List<System.Data.DataRow>' and '<null>'
                     List<DataRow> myserver = new List<DataRow>();
@@ -1358,7 +1358,7 @@ namespace TaskImportControl
                         DataRow childDr = childrenDrs[j];
                         if (conflict.ContainsKey(childDr["F_BOM_ID"].ToString()))
                         {
-                            flag = true;
+                            appConflict = true;
                             if (conflict[childDr["F_BOM_ID"].ToString()][0] != null)
                             {
                                 locals.Add(conflict[childDr["F_BOM_ID"].ToString()][0]);
@@ -1369,7 +1369,7 @@ namespace TaskImportControl
                             }
                         }
                     }
-                    if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()) || flag)//父冲突情况
+                    if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()) || appConflict)//父冲突情况
                     {
                         if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()))
                         {
@@ -1405,7 +1405,7 @@ namespace TaskImportControl
                         // The local option is compared against the server version of the parent,
                         // or against itself when the server removed the parent. Only real
                         // differences are marked red.
-                        SetConflictNode(localN, parentDr, isDelete ? parentDr : serverParentDrs[0], false, flag);
+                        SetConflictNode(localN, parentDr, isDelete ? parentDr : serverParentDrs[0], false, appConflict);
                         conflictN.Nodes.Add(localN);
 
                         Node newserverN = new Node("上一版");
@@ -1418,7 +1418,7 @@ namespace TaskImportControl
                         newserverN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
                         // When the server removed the parent, the server option is struck through
                         // and drawn from the local row, since no server row exists.
-                        SetConflictNode(newserverN, isDelete ? parentDr : serverParentDrs[0], parentDr, isDelete, flag);
+                        SetConflictNode(newserverN, isDelete ? parentDr : serverParentDrs[0], parentDr, isDelete, appConflict);
                         conflictN.Nodes.Add(newserverN);
 
                         parentN.Nodes.Add(conflictN);
@@ -1433,7 +1433,7 @@ namespace TaskImportControl
                     for (int i = 0; i < parentDrs.Length; i++)
                     {
                         DataRow parentDr = parentDrs[i];
-                        bool flag = false;
+                        bool appConflict = false;
                         List<DataRow> locals = new List<DataRow>();
                         List<DataRow> myserver = new List<DataRow>();
                         DataRow[] childrenDrs = dtBOMNet.Select("F_Parent_BOM_ID='" + parentDr["F_BOM_ID"].ToString() + "'");
@@ -1444,7 +1444,7 @@ namespace TaskImportControl
                             {
                                 if (conflict.ContainsKey(childDr["F_BOM_ID"].ToString()))
                                 {
-                                    flag = true;
+                                    appConflict = true;
                                     if (conflict[childDr["F_BOM_ID"].ToString()][0] != null)
                                     {
                                         locals.Add(conflict[childDr["F_BOM_ID"].ToString()][0]);
@@ -1457,7 +1457,7 @@ namespace TaskImportControl
                             }
                         }
                         bool isBeDeleted = _dsDelBoms.Tables[0].Select("F_BOM_ID='" + parentDr["F_BOM_ID"].ToString() + "'").Length > 0 && conflict.ContainsKey(parentDr["F_BOM_ID"].ToString());
-                        if (isBeDeleted || flag)//父冲突情况
+                        if (isBeDeleted || appConflict)//父冲突情况
                         {
                             if (isBeDeleted)
                             {
@@ -1481,14 +1481,14 @@ namespace TaskImportControl
                             localN.CheckBoxVisible = true;
                             localN.Checked = true;
                             localN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-                            SetConflictNode(localN, parentDr, parentDr, true, flag);
+                            SetConflictNode(localN, parentDr, parentDr, true, appConflict);
                             conflictN.Nodes.Add(localN);
 
                             Node newserverN = new Node("上一版");
                             newserverN.Tag = myserver;
                             newserverN.CheckBoxVisible = true;
                             newserverN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-                            SetConflictNode(newserverN, parentDr, parentDr, false, flag);
+                            SetConflictNode(newserverN, parentDr, parentDr, false, appConflict);
                             conflictN.Nodes.Add(newserverN);
 
                             parentN.Nodes.Add(conflictN);
@@ -1510,36 +1510,36 @@ namespace TaskImportControl
             // 选择, followed by name through type, remark, attachment conflict, other conflict,
             // editor and edit time. A field is red when it differs from the comparison row and
             // struck through when isDelete is set.
-            bool flag = Compare(dr["F_Name"].ToString(), comparison["F_Name"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Name"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//1
-            flag = Compare(dr["F_Model"].ToString(), comparison["F_Model"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Model"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//2
-            flag = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Unit"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//3
-            flag = Compare(dr["F_Numbers"].ToString(), comparison["F_Numbers"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Numbers"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//4
-            flag = Compare(dr["F_Marked_Price"].ToString(), comparison["F_Marked_Price"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Marked_Price"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//5
-            flag = Compare(dr["F_TotalPrice"].ToString(), comparison["F_TotalPrice"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_TotalPrice"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//6
-            flag = Compare(dr["F_Manufacturer"].ToString(), comparison["F_Manufacturer"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Manufacturer"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//7
-            flag = Compare(dr["F_Series"].ToString(), comparison["F_Series"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Series"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//8
-            flag = Compare(dr["F_Discount"].ToString(), comparison["F_Discount"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Discount"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//9
-            flag = Compare(dr["F_Cost_Price"].ToString(), comparison["F_Cost_Price"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Cost_Price"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//10
-            flag = Compare(dr["T_Supplier"].ToString(), comparison["T_Supplier"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["T_Supplier"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//11
-            flag = Compare(dr["F_OrderNO"].ToString(), comparison["F_OrderNO"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_OrderNO"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//12
+            bool differs = Compare(dr["F_Name"].ToString(), comparison["F_Name"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Name"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//1
+            differs = Compare(dr["F_Model"].ToString(), comparison["F_Model"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Model"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//2
+            differs = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Unit"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//3
+            differs = Compare(dr["F_Numbers"].ToString(), comparison["F_Numbers"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Numbers"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//4
+            differs = Compare(dr["F_Marked_Price"].ToString(), comparison["F_Marked_Price"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Marked_Price"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//5
+            differs = Compare(dr["F_TotalPrice"].ToString(), comparison["F_TotalPrice"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_TotalPrice"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//6
+            differs = Compare(dr["F_Manufacturer"].ToString(), comparison["F_Manufacturer"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Manufacturer"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//7
+            differs = Compare(dr["F_Series"].ToString(), comparison["F_Series"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Series"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//8
+            differs = Compare(dr["F_Discount"].ToString(), comparison["F_Discount"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Discount"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//9
+            differs = Compare(dr["F_Cost_Price"].ToString(), comparison["F_Cost_Price"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Cost_Price"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//10
+            differs = Compare(dr["T_Supplier"].ToString(), comparison["T_Supplier"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["T_Supplier"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//11
+            differs = Compare(dr["F_OrderNO"].ToString(), comparison["F_OrderNO"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_OrderNO"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//12
             //增加了一列
-            flag = Compare(GetDataType(dr), GetDataType(comparison));
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", GetDataType(dr), isDelete ? "</s>" : "", flag ? "</font>" : "")));//12
-            flag = Compare(dr["F_Remark"].ToString(), comparison["F_Remark"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Remark"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//15
-            flag = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
+            differs = Compare(GetDataType(dr), GetDataType(comparison));
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", GetDataType(dr), isDelete ? "</s>" : "", differs ? "</font>" : "")));//12
+            differs = Compare(dr["F_Remark"].ToString(), comparison["F_Remark"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Remark"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//15
+            differs = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
             // The 附件冲突 cell shows 有 when an attachment in the same group conflicts.
             node.Cells.Add(new Cell(string.Concat(appConflict ? "<font color='red'>" : "", isDelete ? "<s>" : "", appConflict ? "有" : "", isDelete ? "</s>" : "", appConflict ? "</font>" : "")));//16
             //添加其他冲突比较(报价系数及其他特殊的比较)
