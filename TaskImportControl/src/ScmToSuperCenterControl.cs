@@ -1019,8 +1019,7 @@ namespace TaskImportControl
         private DataSet GetDSBomsAll(string F_ProjectTree_ID)
         {
             DataSet ds1 = new DataSet();
-            DataSet ds3 = new DataSet();
-            ds3 = GetBomFunction(F_ProjectTree_ID);//加入最新Item
+            DataSet ds3 = GetBomFunction(F_ProjectTree_ID);//加入最新Item
             ds1.Merge(ds3);
             foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
             {
@@ -1212,8 +1211,7 @@ namespace TaskImportControl
         private DataTable GetdtBomLocal(string F_ProjectTree_ID)
         {
             DataSet ds1 = new DataSet();
-            DataSet ds3 = new DataSet();
-            ds3 = GetBomFunction(F_ProjectTree_ID);
+            DataSet ds3 = GetBomFunction(F_ProjectTree_ID);
             ds1.Merge(ds3);
             foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
             {
@@ -1785,14 +1783,14 @@ namespace TaskImportControl
             for (int i = 0; i < ProjectTree_IDList.Count; i++)
             {
                 //在项目工作视图下面找屏柜，在所有屏柜下面找屏柜(上级屏柜补漏)
-                DataSet ds2 = GetBomFunction(ProjectTree_IDList[i].ToString());
+                DataSet ds2 = GetBomFunction(ProjectTree_IDList[i]);
                 double F_Number = 0;
-                DataRow[] drs = _dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i].ToString() + "'");
+                DataRow[] drs = _dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 // A cabinet missing from the server tree is looked up in the local cabinet list
                 // instead.
                 if (drs.Length == 0)
                 {
-                    drs = _ds1.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i].ToString() + "'");
+                    drs = _ds1.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 }
                 if (drs.Length > 0)
                 {
@@ -1881,13 +1879,13 @@ namespace TaskImportControl
                                         if (!string.IsNullOrEmpty(dto1.F_Remark))
                                         {
                                             string[] Rarrays = dto1.F_Remark.Split(new char[] { '≌' });
-                                            R11 = Rarrays[0].ToString();
+                                            R11 = Rarrays[0];
                                         }
                                         string R22 = "";
                                         if (!string.IsNullOrEmpty(ndto.F_Remark))
                                         {
                                             string[] Rarrays = ndto.F_Remark.Split(new char[] { '≌' });
-                                            R22 = Rarrays[0].ToString();
+                                            R22 = Rarrays[0];
                                         }
                                         if (dto1.F_Numbers == ndto.F_Numbers && R11 == R22)//解决备注中数量还有“≌”区分的问题。
                                         {
@@ -2223,7 +2221,7 @@ namespace TaskImportControl
                     string[] remarks = bom.F_Remark.Split(new char[] { '≌' });
                     // Cells[3] is the 规格 column. It shows the remark text before ≌, or the model
                     // with +附件 appended.
-                    parentRow.Cells[3].Value = remarks[0].ToString();
+                    parentRow.Cells[3].Value = remarks[0];
                 }
                 else
                 {
@@ -2260,10 +2258,8 @@ namespace TaskImportControl
                 row.Cells.Add(new GridCell(""));
             }
             //物料类型
-            int mType = 1;
-            mType = (int)Enum.ToObject(typeof(DataType), dto.T_DataType);
-            int IsSecondary = 0;
-            IsSecondary = (int)Enum.ToObject(typeof(IsSecondary), dto.F_IsSecondary);
+            int mType = (int)dto.T_DataType;
+            int IsSecondary = (int)dto.F_IsSecondary;
             switch (mType)
             {
                 case (int)DataType.Primary:

@@ -218,10 +218,10 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 
 	private void superGridControl2_RowsSorted(object sender, DevComponents.DotNetBar.SuperGrid.GridEventArgs e)
 	{
-		if (((DevComponents.DotNetBar.SuperGrid.GridPanel) e.GridPanel).Rows.Count > 0)
+		if (e.GridPanel.Rows.Count > 0)
 		{
 			int lineNo = 1;
-			foreach (DevComponents.DotNetBar.SuperGrid.GridElement gridElement in ((DevComponents.DotNetBar.SuperGrid.GridPanel) e.GridPanel).Rows)
+			foreach (DevComponents.DotNetBar.SuperGrid.GridElement gridElement in e.GridPanel.Rows)
 			{
 				DevComponents.DotNetBar.SuperGrid.GridRow row = gridElement as DevComponents.DotNetBar.SuperGrid.GridRow;
 				row[0].Value = lineNo;

@@ -11,10 +11,8 @@ namespace TaskImportControl
             try
             {
                 MemoryStream ms = new MemoryStream(data);
-                Stream Decompressedstream = null;
-                Decompressedstream = new GZipStream(ms, CompressionMode.Decompress);
-                byte[] DecompressBuffer = null;
-                DecompressBuffer = EtractBytesFormStream(Decompressedstream, data.Length);
+                Stream Decompressedstream = new GZipStream(ms, CompressionMode.Decompress);
+                byte[] DecompressBuffer = EtractBytesFormStream(Decompressedstream, data.Length);
                 Decompressedstream.Close();
                 return DecompressBuffer;
             }

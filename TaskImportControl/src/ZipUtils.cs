@@ -72,7 +72,7 @@ namespace TaskImportControl
 			s.Write(bytData, 0, bytData.Length);
 			s.Close();
 
-			byte[] compressedData = (byte[])ms.ToArray();
+			byte[] compressedData = ms.ToArray();
 
 			return Convert.ToBase64String(compressedData, 0, compressedData.Length);
 		}
