@@ -103,13 +103,13 @@ namespace TaskImportControl
                 {
                     _allLocalBom = GetAllBoms();
                 }
-                DataSet _ds1 = _allLocalBom.Clone();
+                DataSet dsBom = _allLocalBom.Clone();
                 DataRow[] rows = _allLocalBom.Tables[0].Select("F_ProjectTree_ID='" + F_ProjectTree_ID + "' and (F_Parent_BOM_ID is null or F_Parent_BOM_ID='')", "F_OrderID");
                 foreach (DataRow dr in rows)
                 {
-                    _ds1.Tables[0].Rows.Add(dr.ItemArray);
+                    dsBom.Tables[0].Rows.Add(dr.ItemArray);
                 }
-                return _ds1;
+                return dsBom;
             }
         }
 
@@ -134,13 +134,13 @@ namespace TaskImportControl
                 {
                     _allLocalBom = GetAllBoms();
                 }
-                DataSet _ds2 = _allLocalBom.Clone();
+                DataSet dsBoms = _allLocalBom.Clone();
                 DataRow[] rows = _allLocalBom.Tables[0].Select("F_Parent_BOM_ID='" + F_BOM_ID + "'");
                 foreach (DataRow dr in rows)
                 {
-                    _ds2.Tables[0].Rows.Add(dr.ItemArray);
+                    dsBoms.Tables[0].Rows.Add(dr.ItemArray);
                 }
-                return _ds2;
+                return dsBoms;
             }
         }
 
@@ -212,10 +212,10 @@ namespace TaskImportControl
         {
             // Every later server call depends on the ticket, so sign-in runs first. Any failure
             // shows its reason and ends the load.
-            DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
-            if (r1 != DataLayerResult.Success)
+            DataLayerResult ticketResult = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
+            if (ticketResult != DataLayerResult.Success)
             {
-                switch (r1)
+                switch (ticketResult)
                 {
                     case DataLayerResult.IS_LOCK: MyMessageBox1.MessageBoxShowError("该用户已经锁定！"); break;
                     case DataLayerResult.AUTHORIZE_HAS_MAX_NUM: MyMessageBox1.MessageBoxShowError("超出授权人数！"); break;
@@ -521,19 +521,19 @@ namespace TaskImportControl
                 node.Cells.Add(new Cell(nodeMemberText));
 
                 string F_Remark = "";
-                DataRow[] drs2 = _dsProjectTreeAssign.Tables[0].Select("F_ProjectTree_ID='" + drCabinet["F_ProjectTree_ID"].ToString() + "'");
-                if (drs2.Length > 0)
+                DataRow[] drsAssign = _dsProjectTreeAssign.Tables[0].Select("F_ProjectTree_ID='" + drCabinet["F_ProjectTree_ID"].ToString() + "'");
+                if (drsAssign.Length > 0)
                 {
-                    if (drs2[0]["F_Plan_Finish_Time"].ToString() != "")
+                    if (drsAssign[0]["F_Plan_Finish_Time"].ToString() != "")
                     {
-                        DateTime dt = DateTime.Parse(drs2[0]["F_Plan_Finish_Time"].ToString());
+                        DateTime dt = DateTime.Parse(drsAssign[0]["F_Plan_Finish_Time"].ToString());
                         node.Cells.Add(new Cell(dt.ToString("yyyy-MM-dd")));
                     }
                     else
                     {
                         node.Cells.Add(new Cell());
                     }
-                    F_Remark = drs2[0]["F_Remark"].ToString();
+                    F_Remark = drsAssign[0]["F_Remark"].ToString();
                 }
                 else
                 {
@@ -610,9 +610,9 @@ namespace TaskImportControl
                 // A local cabinet missing from the server tree is disabled and cannot be
                 // submitted.
                 node.Enabled = false;
-                Cell cell2 = new Cell(drCabinet["F_Number"].ToString());
-                cell2.Name = "F_Number";
-                node.Cells.Add(cell2);
+                Cell cell = new Cell(drCabinet["F_Number"].ToString());
+                cell.Name = "F_Number";
+                node.Cells.Add(cell);
                 node.Cells.Add(new Cell());
                 node.Cells.Add(new Cell());
                 node.Cells.Add(new Cell());
@@ -790,22 +790,22 @@ namespace TaskImportControl
             dtBomListLatestVersion.Columns.Add("F_Price2", typeof(string));//第二份单价
             dsBoms.Tables.Add(dtBomListLatestVersion);
 
-            DataSet dsT1 = new DataSet();
-            DataTable dt1 = new DataTable();
-            dsT1.Tables.Add(dt1);
-            BomDTO.IntDataTableColumns(dsT1.Tables[0]);
+            DataSet dsChanged = new DataSet();
+            DataTable dtChanged = new DataTable();
+            dsChanged.Tables.Add(dtChanged);
+            BomDTO.IntDataTableColumns(dsChanged.Tables[0]);
 
             foreach (Node n in _checkedNodeList)
             {
-                DataRow drCabinetRow3 = (DataRow)n.Tag;
+                DataRow drCabinetRow = (DataRow)n.Tag;
                 bool needUpload;//false:上传时不需要上传元件；
                 bool isChanged;//true:<元件树改变了或者新的屏柜>，false上传时不需要上传变化
-                DataSet dsBom = GetDSBomsAll(n, drCabinetRow3["F_ProjectTree_ID"].ToString(), out needUpload, out isChanged);
+                DataSet dsBom = GetDSBomsAll(n, drCabinetRow["F_ProjectTree_ID"].ToString(), out needUpload, out isChanged);
 
-                DataRow[] drS = this._dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + drCabinetRow3["F_ProjectTree_ID"].ToString() + "' ");
+                DataRow[] drS = this._dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + drCabinetRow["F_ProjectTree_ID"].ToString() + "' ");
 
                 DataRow newRow = dtBomListLatestVersion.NewRow();
-                newRow["F_ProjectTree_ID"] = new Guid(drCabinetRow3["F_ProjectTree_ID"].ToString());
+                newRow["F_ProjectTree_ID"] = new Guid(drCabinetRow["F_ProjectTree_ID"].ToString());
                 newRow["F_Project_ID"] = new Guid(_F_Project_ID);
                 // The tree later shows submit-from code 2 as 用料单 and 3 as 用图纸.
                 if (_tpye == 0)
@@ -838,9 +838,9 @@ namespace TaskImportControl
                 {
                     if (isChanged)
                     {
-                        DataRow dr = dsT1.Tables[0].NewRow();
+                        DataRow dr = dsChanged.Tables[0].NewRow();
                         BomDTO.SetDataRow(bomRow, dr);
-                        dsT1.Tables[0].Rows.Add(dr);
+                        dsChanged.Tables[0].Rows.Add(dr);
                     }
 
                     if (GlobalDefines.IsShowPrice2)
@@ -880,7 +880,7 @@ namespace TaskImportControl
                 dtBomListLatestVersion.Rows.Add(newRow);
                 if (isChanged)
                 {
-                    alertCabinets.Add(drCabinetRow3["F_ProjectTree_ID"].ToString());
+                    alertCabinets.Add(drCabinetRow["F_ProjectTree_ID"].ToString());
                 }
             }
 
@@ -899,7 +899,7 @@ namespace TaskImportControl
             {
                 if (UpdateBoms != null)
                 {
-                    UpdateBoms(alertCabinets, dsT1);
+                    UpdateBoms(alertCabinets, dsChanged);
                 }
             }
 
@@ -1018,20 +1018,20 @@ namespace TaskImportControl
         /// </summary>
         private DataSet GetDSBomsAll(string F_ProjectTree_ID)
         {
-            DataSet ds1 = new DataSet();
-            DataSet ds3 = GetBomFunction(F_ProjectTree_ID);//加入最新Item
-            ds1.Merge(ds3);
-            foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
+            DataSet dsBoms = new DataSet();
+            DataSet dsBom = GetBomFunction(F_ProjectTree_ID);//加入最新Item
+            dsBoms.Merge(dsBom);
+            foreach (DataRow drBom in dsBom.Tables[0].Rows)//加入Bom附件
             {
-                ds1.Merge(GetBomsFunction(dr3["F_BOM_ID"].ToString()));
+                dsBoms.Merge(GetBomsFunction(drBom["F_BOM_ID"].ToString()));
             }
-            foreach (DataRow dr in ds1.Tables[0].Rows)
+            foreach (DataRow dr in dsBoms.Tables[0].Rows)
             {
                 dr["F_MD5"] = BomDTO.GetMD5(dr);
                 dr["F_Last_Modify_User_Account"] = m_DataLayer.CurrentMemberDTO.F_Member_ID.ToString();
                 dr["F_Last_Modify_Time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
-            return ds1;
+            return dsBoms;
         }
         /// <summary>
         /// On success the control closes. On failure the tree and button are enabled again for
@@ -1210,14 +1210,14 @@ namespace TaskImportControl
         /// </summary>
         private DataTable GetdtBomLocal(string F_ProjectTree_ID)
         {
-            DataSet ds1 = new DataSet();
-            DataSet ds3 = GetBomFunction(F_ProjectTree_ID);
-            ds1.Merge(ds3);
-            foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
+            DataSet dsBoms = new DataSet();
+            DataSet dsBom = GetBomFunction(F_ProjectTree_ID);
+            dsBoms.Merge(dsBom);
+            foreach (DataRow drBom in dsBom.Tables[0].Rows)//加入Bom附件
             {
-                ds1.Merge(GetBomsFunction(dr3["F_BOM_ID"].ToString()));
+                dsBoms.Merge(GetBomsFunction(drBom["F_BOM_ID"].ToString()));
             }
-            return ds1.Tables.Count > 0 ? ds1.Tables[0] : new DataTable();
+            return dsBoms.Tables.Count > 0 ? dsBoms.Tables[0] : new DataTable();
         }
         /// <summary>
         /// Unreadable XML is reported and yields an empty table. Every hashed local row is then
@@ -1725,7 +1725,7 @@ namespace TaskImportControl
         /// </summary>
         public void LoadMaterialTypeData()
         {
-            Node n1;
+            Node typeNode;
             Node nAll = new Node();
             this.comboBoxMaterialType.Nodes.AddRange(new Node[] { nAll });
             nAll.Expanded = true;
@@ -1747,22 +1747,22 @@ namespace TaskImportControl
                     default:
                         break;
                 }
-                n1 = new Node();
-                this.comboBoxMaterialType.Nodes.AddRange(new Node[] { n1 });
-                n1.Expanded = true;
-                n1.Text = BomDTO.GetDataTypeName(dt);
-                n1.DataKey = dt;
+                typeNode = new Node();
+                this.comboBoxMaterialType.Nodes.AddRange(new Node[] { typeNode });
+                typeNode.Expanded = true;
+                typeNode.Text = BomDTO.GetDataTypeName(dt);
+                typeNode.DataKey = dt;
                 if (dt == DataType.Primary)
                 {
-                    Node n2 = new Node("一次元件");
-                    n2.Expanded = true;
-                    n2.DataKey = "primary";
-                    n1.Nodes.Add(n2);
+                    Node primaryNode = new Node("一次元件");
+                    primaryNode.Expanded = true;
+                    primaryNode.DataKey = "primary";
+                    typeNode.Nodes.Add(primaryNode);
 
-                    Node n3 = new Node("二次元件");
-                    n3.Expanded = true;
-                    n3.DataKey = "secondary";
-                    n1.Nodes.Add(n3);
+                    Node secondaryNode = new Node("二次元件");
+                    secondaryNode.Expanded = true;
+                    secondaryNode.DataKey = "secondary";
+                    typeNode.Nodes.Add(secondaryNode);
                 }
             }
             #endregion
@@ -1777,20 +1777,20 @@ namespace TaskImportControl
         {
             _CabinetDict = new Dictionary<string, List<BomDTO>>();
             List<string> ProjectTree_IDList = new List<string>();
-            DataSet _ds1 = GetAllCabinetList(null);
+            DataSet dsAllCabinets = GetAllCabinetList(null);
             GetSubCabinetNode(curNode, ProjectTree_IDList);
             // 统计ZD_XML
             for (int i = 0; i < ProjectTree_IDList.Count; i++)
             {
                 //在项目工作视图下面找屏柜，在所有屏柜下面找屏柜(上级屏柜补漏)
-                DataSet ds2 = GetBomFunction(ProjectTree_IDList[i]);
+                DataSet dsBom = GetBomFunction(ProjectTree_IDList[i]);
                 double F_Number = 0;
                 DataRow[] drs = _dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 // A cabinet missing from the server tree is looked up in the local cabinet list
                 // instead.
                 if (drs.Length == 0)
                 {
-                    drs = _ds1.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
+                    drs = dsAllCabinets.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 }
                 if (drs.Length > 0)
                 {
@@ -1798,16 +1798,16 @@ namespace TaskImportControl
                     // cabinet's all-copies totals.
                     F_Number = drs[0]["F_Number"].ToString() == "" ? 0 : double.Parse(drs[0]["F_Number"].ToString());
                 }
-                if (ds2.Tables.Count == 0)
+                if (dsBom.Tables.Count == 0)
                 {
                     // This break ends the loop over all remaining cabinets, not just the current
                     // one.
                     break;
                 }
-                foreach (DataRow _dr2 in ds2.Tables[0].Rows)
+                foreach (DataRow drBom in dsBom.Tables[0].Rows)
                 {
-                    Predicate<BomDTO> exp3 = null;
-                    BomDTO ndto = new BomDTO(_dr2);
+                    Predicate<BomDTO> sameItem = null;
+                    BomDTO ndto = new BomDTO(drBom);
                     ndto.BomIds = ndto.F_BOM_ID;
                     ndto.TotalNumbers = ndto.F_Numbers;
                     // TotalNumbers is the count per cabinet and TotalNumbers2 the count over all
@@ -1832,8 +1832,8 @@ namespace TaskImportControl
                     ndto.MarkedPrice = ndto.F_Marked_Price * ndto.F_Numbers;
                     ndto.CostPrice = ndto.F_Cost_Price * ndto.F_Numbers;
                     ndto.Price = ndto.F_Market_Price * ndto.F_Numbers;
-                    DataSet ds3 = GetBomsFunction(ndto.F_BOM_ID);
-                    foreach (DataRow dr in ds3.Tables[0].Rows)
+                    DataSet dsBoms = GetBomsFunction(ndto.F_BOM_ID);
+                    foreach (DataRow dr in dsBoms.Tables[0].Rows)
                     {
                         BomDTO fndto = new BomDTO(dr);
                         fndto.ParentBOM = ndto;
@@ -1847,7 +1847,7 @@ namespace TaskImportControl
 
                     if (_CabinetDict.ContainsKey(ndto.F_Model.ToString()))
                     {
-                        if (exp3 == null) exp3 = delegate(BomDTO bomDto)
+                        if (sameItem == null) sameItem = delegate(BomDTO bomDto)
                             {
                                 return (bomDto.F_Name == ndto.F_Name
                                     && bomDto.F_Model == ndto.F_Model
@@ -1862,7 +1862,7 @@ namespace TaskImportControl
                                     && bomDto.F_IsSecondary == ndto.F_IsSecondary
                                     && bomDto.T_DataType == ndto.T_DataType);
                             };
-                        List<BomDTO> resultDto = _CabinetDict[ndto.F_Model.ToString()].FindAll(exp3);
+                        List<BomDTO> resultDto = _CabinetDict[ndto.F_Model.ToString()].FindAll(sameItem);
                         if (resultDto.Count > 0)
                         {
                             bool hasFind = false;
@@ -1875,19 +1875,19 @@ namespace TaskImportControl
                                     // describes the whole package.
                                     if (dto1.SubBomList.Count > 0)
                                     {
-                                        string R11 = "";
+                                        string dto1Remark = "";
                                         if (!string.IsNullOrEmpty(dto1.F_Remark))
                                         {
                                             string[] Rarrays = dto1.F_Remark.Split(new char[] { '≌' });
-                                            R11 = Rarrays[0];
+                                            dto1Remark = Rarrays[0];
                                         }
-                                        string R22 = "";
+                                        string ndtoRemark = "";
                                         if (!string.IsNullOrEmpty(ndto.F_Remark))
                                         {
                                             string[] Rarrays = ndto.F_Remark.Split(new char[] { '≌' });
-                                            R22 = Rarrays[0];
+                                            ndtoRemark = Rarrays[0];
                                         }
-                                        if (dto1.F_Numbers == ndto.F_Numbers && R11 == R22)//解决备注中数量还有“≌”区分的问题。
+                                        if (dto1.F_Numbers == ndto.F_Numbers && dto1Remark == ndtoRemark)//解决备注中数量还有“≌”区分的问题。
                                         {
                                             dto1.TotalNumbers = dto1.TotalNumbers + ndto.TotalNumbers;
                                             dto1.TotalNumbers2 = dto1.TotalNumbers2 + ndto.TotalNumbers2;
@@ -2044,9 +2044,9 @@ namespace TaskImportControl
             int index = 1;
             List<BomDTO> boms = new List<BomDTO>();
             // 统计ZD_XML
-            foreach (KeyValuePair<string, List<BomDTO>> _Cuple in this._CabinetDict)
+            foreach (KeyValuePair<string, List<BomDTO>> modelEntry in this._CabinetDict)
             {
-                boms = _Cuple.Value.FindAll(GetQueryPurchasePlanBomDTO);
+                boms = modelEntry.Value.FindAll(GetQueryPurchasePlanBomDTO);
                 if (boms.Count > 0)
                 {
                     foreach (BomDTO dto in boms)
