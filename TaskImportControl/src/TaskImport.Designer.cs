@@ -44,20 +44,20 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 	{
 		add
 		{
-			d = (System.ComponentModel.CancelEventHandler) System.Delegate.Combine(d, value);
+			_cancelButtonClick = (System.ComponentModel.CancelEventHandler) System.Delegate.Combine(_cancelButtonClick, value);
 		}
 		remove
 		{
-			d = (System.ComponentModel.CancelEventHandler) System.Delegate.Remove(d, value);
+			_cancelButtonClick = (System.ComponentModel.CancelEventHandler) System.Delegate.Remove(_cancelButtonClick, value);
 		}
 	}
 
 
 	private void wizard1_CancelButtonClick(object sender, System.ComponentModel.CancelEventArgs e)
 	{
-		if (d != null)
+		if (_cancelButtonClick != null)
 		{
-			d(this, e);
+			_cancelButtonClick(this, e);
 		}
 		
 	}
@@ -71,11 +71,11 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 	{
 		add
 		{
-			f = (System.ComponentModel.CancelEventHandler) System.Delegate.Combine(f, value);
+			_finishButtonClick = (System.ComponentModel.CancelEventHandler) System.Delegate.Combine(_finishButtonClick, value);
 		}
 		remove
 		{
-			f = (System.ComponentModel.CancelEventHandler) System.Delegate.Remove(f, value);
+			_finishButtonClick = (System.ComponentModel.CancelEventHandler) System.Delegate.Remove(_finishButtonClick, value);
 		}
 	}
 
@@ -87,9 +87,9 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 			//设计端获得结果表
 			GetResultForSuperWOKRS();
 		}
-		if (f != null)
+		if (_finishButtonClick != null)
 		{
-			f(this, e);
+			_finishButtonClick(this, e);
 		}
 		
 	}
@@ -242,11 +242,11 @@ public partial class TaskImport : System.Windows.Forms.UserControl
             if (tnode != null)
             {
                 Node curNode = advTreeBom.SelectedNode;
-                DevComponents.DotNetBar.ButtonItem AA;
+                DevComponents.DotNetBar.ButtonItem item;
                 foreach (DevComponents.DotNetBar.BaseItem bi in bProjectPopup.SubItems)
                 {
-                    AA = bi as DevComponents.DotNetBar.ButtonItem;
-                    AA.Checked = false;
+                    item = bi as DevComponents.DotNetBar.ButtonItem;
+                    item.Checked = false;
                 }
                 if (curNode != null)
                 {
@@ -320,13 +320,13 @@ public partial class TaskImport : System.Windows.Forms.UserControl
 
     public void UpdateTreeTag(Node curNode)
     {
-        DevComponents.DotNetBar.ButtonItem Aa = new DevComponents.DotNetBar.ButtonItem();
+        DevComponents.DotNetBar.ButtonItem checkedItem = new DevComponents.DotNetBar.ButtonItem();
         foreach (DevComponents.DotNetBar.BaseItem bi in this.bProjectPopup.SubItems)
         {
-            DevComponents.DotNetBar.ButtonItem AA = bi as DevComponents.DotNetBar.ButtonItem;
-            if (AA.Checked)
+            DevComponents.DotNetBar.ButtonItem item = bi as DevComponents.DotNetBar.ButtonItem;
+            if (item.Checked)
             {
-                Aa = AA;
+                checkedItem = item;
                 break;
             }
         }
@@ -336,7 +336,7 @@ public partial class TaskImport : System.Windows.Forms.UserControl
             case "folder":
                 if (curNode.Cells.Count > 1)
                 {
-                    curNode.Cells[1].Tag = Aa.Tag.ToString();
+                    curNode.Cells[1].Tag = checkedItem.Tag.ToString();
                 }
                 foreach (Node cNode in curNode.Nodes)
                 {
@@ -345,7 +345,7 @@ public partial class TaskImport : System.Windows.Forms.UserControl
                 break;
             case "cabinet":
                 System.Collections.Generic.List<System.Data.DataRow> RowList = new System.Collections.Generic.List<System.Data.DataRow>();
-                RowList.AddRange(FillSuperGridControl2_GetDataRowList(int.Parse(Aa.Tag.ToString()), ((System.Data.DataRow)curNode.Tag)["F_ProjectTree_ID"].ToString()));
+                RowList.AddRange(FillSuperGridControl2_GetDataRowList(int.Parse(checkedItem.Tag.ToString()), ((System.Data.DataRow)curNode.Tag)["F_ProjectTree_ID"].ToString()));
                 System.Data.DataRow Row = (System.Data.DataRow)curNode.Tag;
                 if (RowList.Count > 0)
                 {
@@ -362,7 +362,7 @@ public partial class TaskImport : System.Windows.Forms.UserControl
                     Row["F_BOM_XML"] = null;
                     if (curNode.Cells.Count > 6)
                     {
-                        curNode.Cells["F_Submit_From"].Text = Aa.Text + ",未提交数据";
+                        curNode.Cells["F_Submit_From"].Text = checkedItem.Text + ",未提交数据";
                     }
 
                 }

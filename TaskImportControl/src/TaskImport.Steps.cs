@@ -39,8 +39,8 @@ namespace TaskImportControl
         /// </summary>
         bool IsAuto = false;
 
-        System.ComponentModel.CancelEventHandler d;
-        System.ComponentModel.CancelEventHandler f;
+        System.ComponentModel.CancelEventHandler _cancelButtonClick;
+        System.ComponentModel.CancelEventHandler _finishButtonClick;
 
         /// <summary>
         /// 完成后的结果表：T_Projects、T_Project_Tree、T_BOM（仅 tpye 为1时产生）。
@@ -86,10 +86,10 @@ namespace TaskImportControl
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
-            if (r1 != DataLayerResult.Success)
+            DataLayerResult ticketResult = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
+            if (ticketResult != DataLayerResult.Success)
             {
-                MyMessageBox1.MessageBoxShowError(GetTicketMessage(r1));
+                MyMessageBox1.MessageBoxShowError(GetTicketMessage(ticketResult));
                 e.Result = false;
                 return;
             }

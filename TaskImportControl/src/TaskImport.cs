@@ -458,10 +458,10 @@ namespace TaskImportControl
             //报价传真
             txtFactoryFax.Text = _dsOneProject.Tables[0].Rows[0]["F_Factory_Tel"].ToString() != "" ? _dsOneProject.Tables[0].Rows[0]["F_Factory_Tel"].ToString() : txtFactoryFax.Text;
             // In auto mode the page finishes at once through the finish handler with a fresh
-            // CancelEventArgs, so the result is built and f raised without user input.
+            // CancelEventArgs, so the result is built and FinishButtonClick raised without user input.
             if (IsAuto)
             {
-                if (f != null)
+                if (_finishButtonClick != null)
                 {
                     wizard1_FinishButtonClick(null, new System.ComponentModel.CancelEventArgs());
                     SetButtonEnable4HelpButton();

@@ -26,17 +26,17 @@ namespace TaskImportControl
         {
             try
             {
-                byte[] ds = null;
+                byte[] buffer = null;
                 int read = 0;
                 while (true)
                 {
-                    Array.Resize(ref ds, read + dataBlock + 1);
-                    int n = zipStream.Read(ds, read, dataBlock);
+                    Array.Resize(ref buffer, read + dataBlock + 1);
+                    int n = zipStream.Read(buffer, read, dataBlock);
                     if (n == 0) break;
                     read += n;
                 }
-                Array.Resize(ref ds, read);
-                return ds;
+                Array.Resize(ref buffer, read);
+                return buffer;
             }
             catch
             {

@@ -90,10 +90,10 @@ namespace TaskImportControl
 			byte[] bytInput = Convert.FromBase64String(compressedString);
 
 			byte[] writeData=new byte[4096];
-			Stream s2 = new BZip2InputStream(new MemoryStream(bytInput));
+			Stream s = new BZip2InputStream(new MemoryStream(bytInput));
 			while (true)
 			{
-				int size=s2.Read(writeData, 0, writeData.Length);
+				int size=s.Read(writeData, 0, writeData.Length);
 				if (size>0)
 				{
 					totalLength+=size;
@@ -104,7 +104,7 @@ namespace TaskImportControl
 					break;
 				}
 			}
-			s2.Close();
+			s.Close();
 			return uncompressedString.ToString();
 		}
 
