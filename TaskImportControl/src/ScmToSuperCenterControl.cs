@@ -418,14 +418,14 @@ namespace TaskImportControl
             //判断接口传入的参数
             int type = int.Parse(drTree["F_Style"].ToString());
 
-            if (type == 100)
+            if (type == (int)CabinetStyle.Folder)
             {
                 //实现两级递归，允许一个目录下面包含一个文件夹。
                 Node node = new Node();
                 node.Text = drTree["F_Name"].ToString();
                 node.Expanded = true;
                 node.DataKeyString = "folder";
-                if (type == 100)
+                if (type == (int)CabinetStyle.Folder)
                 {
                     node.Image = Resource.folder.GetThumbnailImage(16, 16, null, IntPtr.Zero);
                 }
@@ -437,7 +437,7 @@ namespace TaskImportControl
                 }
                 parent.Nodes.Add(node);
             }
-            else if (type >= 0 && type <= 8)
+            else if (type >= (int)CabinetStyle.Cabinet && type <= (int)CabinetStyle.PhaseCabinet)
             {
                 AddCabinetNode(parent, drTree);
             }
@@ -1678,7 +1678,7 @@ namespace TaskImportControl
         /// </summary>
         private string GetDataType(DataRow dr)
         {
-            int type = 1;
+            int type = (int)DataType.Primary;
             if (dr["T_DataType"].ToString().Trim() != "")
             {
                 type = int.Parse(dr["T_DataType"].ToString().Trim());

@@ -39,7 +39,7 @@ namespace TaskImportControl
             }
 
             // 添加数据类型列
-            int typeInt = 1;
+            int typeInt = (int)DataType.Default;
             // An empty T_DataType counts as type 1 and an empty F_IsSecondary as 0; a non-empty,
             // non-integer value makes int.Parse throw.
             if (dr["T_DataType"].ToString().Trim() != "")
@@ -260,7 +260,7 @@ namespace TaskImportControl
 
 
             // 添加数据类型列
-            int typeInt = 1;
+            int typeInt = (int)DataType.Default;
             if (dr["T_DataType"].ToString().Trim() != "")
             {
                 typeInt = int.Parse(dr["T_DataType"].ToString().Trim());
