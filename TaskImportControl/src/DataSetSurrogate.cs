@@ -5,7 +5,7 @@ using System.IO;
 namespace TaskImportControl
 {
     /// <summary>
-    /// A serializable stand-in for a DataSet, so that ZipUtils can pass one through BinaryFormatter:
+    /// A serializable surrogate for a DataSet, so that ZipUtils can pass one through BinaryFormatter:
     /// it keeps the DataSet's schema and rows as XML.
     /// </summary>
     [Serializable]
