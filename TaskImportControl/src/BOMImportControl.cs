@@ -76,10 +76,10 @@ namespace TaskImportControl
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            DataLayerResult ticketResult = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
-            if (ticketResult != DataLayerResult.Success)
+            DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
+            if (r1 != DataLayerResult.Success)
             {
-                e.Result = TaskImport.GetTicketMessage(ticketResult);
+                e.Result = TaskImport.GetTicketMessage(r1);
                 return;
             }
             try

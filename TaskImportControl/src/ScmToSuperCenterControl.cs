@@ -212,10 +212,10 @@ namespace TaskImportControl
         {
             // Every later server call depends on the ticket, so sign-in runs first. Any failure
             // shows its reason and ends the load.
-            DataLayerResult ticketResult = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
-            if (ticketResult != DataLayerResult.Success)
+            DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
+            if (r1 != DataLayerResult.Success)
             {
-                switch (ticketResult)
+                switch (r1)
                 {
                     case DataLayerResult.IS_LOCK: MyMessageBox1.MessageBoxShowError("该用户已经锁定！"); break;
                     case DataLayerResult.AUTHORIZE_HAS_MAX_NUM: MyMessageBox1.MessageBoxShowError("超出授权人数！"); break;

@@ -86,10 +86,10 @@ namespace TaskImportControl
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            DataLayerResult ticketResult = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
-            if (ticketResult != DataLayerResult.Success)
+            DataLayerResult r1 = m_DataLayer.GetTicket(_F_Tenant_Login_ID, _F_Login_ID, _F_Password, m_DataLayer._EncryptString, false, true);//设定通知服务器为false
+            if (r1 != DataLayerResult.Success)
             {
-                MyMessageBox1.MessageBoxShowError(GetTicketMessage(ticketResult));
+                MyMessageBox1.MessageBoxShowError(GetTicketMessage(r1));
                 e.Result = false;
                 return;
             }
