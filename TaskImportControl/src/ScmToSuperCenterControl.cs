@@ -103,13 +103,13 @@ namespace TaskImportControl
                 {
                     _allLocalBom = GetAllBoms();
                 }
-                DataSet _ds1 = _allLocalBom.Clone();
+                DataSet dsBom = _allLocalBom.Clone();
                 DataRow[] rows = _allLocalBom.Tables[0].Select("F_ProjectTree_ID='" + F_ProjectTree_ID + "' and (F_Parent_BOM_ID is null or F_Parent_BOM_ID='')", "F_OrderID");
                 foreach (DataRow dr in rows)
                 {
-                    _ds1.Tables[0].Rows.Add(dr.ItemArray);
+                    dsBom.Tables[0].Rows.Add(dr.ItemArray);
                 }
-                return _ds1;
+                return dsBom;
             }
         }
 
@@ -134,13 +134,13 @@ namespace TaskImportControl
                 {
                     _allLocalBom = GetAllBoms();
                 }
-                DataSet _ds2 = _allLocalBom.Clone();
+                DataSet dsBoms = _allLocalBom.Clone();
                 DataRow[] rows = _allLocalBom.Tables[0].Select("F_Parent_BOM_ID='" + F_BOM_ID + "'");
                 foreach (DataRow dr in rows)
                 {
-                    _ds2.Tables[0].Rows.Add(dr.ItemArray);
+                    dsBoms.Tables[0].Rows.Add(dr.ItemArray);
                 }
-                return _ds2;
+                return dsBoms;
             }
         }
 
@@ -418,14 +418,14 @@ namespace TaskImportControl
             //判断接口传入的参数
             int type = int.Parse(drTree["F_Style"].ToString());
 
-            if (type == 100)
+            if (type == (int)CabinetStyle.Folder)
             {
                 //实现两级递归，允许一个目录下面包含一个文件夹。
                 Node node = new Node();
                 node.Text = drTree["F_Name"].ToString();
                 node.Expanded = true;
                 node.DataKeyString = "folder";
-                if (type == 100)
+                if (type == (int)CabinetStyle.Folder)
                 {
                     node.Image = Resource.folder.GetThumbnailImage(16, 16, null, IntPtr.Zero);
                 }
@@ -437,7 +437,7 @@ namespace TaskImportControl
                 }
                 parent.Nodes.Add(node);
             }
-            else if (type >= 0 && type <= 8)
+            else if (type >= (int)CabinetStyle.Cabinet && type <= (int)CabinetStyle.PhaseCabinet)
             {
                 AddCabinetNode(parent, drTree);
             }
@@ -521,19 +521,19 @@ namespace TaskImportControl
                 node.Cells.Add(new Cell(nodeMemberText));
 
                 string F_Remark = "";
-                DataRow[] drs2 = _dsProjectTreeAssign.Tables[0].Select("F_ProjectTree_ID='" + drCabinet["F_ProjectTree_ID"].ToString() + "'");
-                if (drs2.Length > 0)
+                DataRow[] drsAssign = _dsProjectTreeAssign.Tables[0].Select("F_ProjectTree_ID='" + drCabinet["F_ProjectTree_ID"].ToString() + "'");
+                if (drsAssign.Length > 0)
                 {
-                    if (drs2[0]["F_Plan_Finish_Time"].ToString() != "")
+                    if (drsAssign[0]["F_Plan_Finish_Time"].ToString() != "")
                     {
-                        DateTime dt = DateTime.Parse(drs2[0]["F_Plan_Finish_Time"].ToString());
+                        DateTime dt = DateTime.Parse(drsAssign[0]["F_Plan_Finish_Time"].ToString());
                         node.Cells.Add(new Cell(dt.ToString("yyyy-MM-dd")));
                     }
                     else
                     {
                         node.Cells.Add(new Cell());
                     }
-                    F_Remark = drs2[0]["F_Remark"].ToString();
+                    F_Remark = drsAssign[0]["F_Remark"].ToString();
                 }
                 else
                 {
@@ -610,9 +610,9 @@ namespace TaskImportControl
                 // A local cabinet missing from the server tree is disabled and cannot be
                 // submitted.
                 node.Enabled = false;
-                Cell cell2 = new Cell(drCabinet["F_Number"].ToString());
-                cell2.Name = "F_Number";
-                node.Cells.Add(cell2);
+                Cell cell = new Cell(drCabinet["F_Number"].ToString());
+                cell.Name = "F_Number";
+                node.Cells.Add(cell);
                 node.Cells.Add(new Cell());
                 node.Cells.Add(new Cell());
                 node.Cells.Add(new Cell());
@@ -790,22 +790,22 @@ namespace TaskImportControl
             dtBomListLatestVersion.Columns.Add("F_Price2", typeof(string));//第二份单价
             dsBoms.Tables.Add(dtBomListLatestVersion);
 
-            DataSet dsT1 = new DataSet();
-            DataTable dt1 = new DataTable();
-            dsT1.Tables.Add(dt1);
-            BomDTO.IntDataTableColumns(dsT1.Tables[0]);
+            DataSet dsChanged = new DataSet();
+            DataTable dtChanged = new DataTable();
+            dsChanged.Tables.Add(dtChanged);
+            BomDTO.IntDataTableColumns(dsChanged.Tables[0]);
 
             foreach (Node n in _checkedNodeList)
             {
-                DataRow drCabinetRow3 = (DataRow)n.Tag;
+                DataRow drCabinetRow = (DataRow)n.Tag;
                 bool needUpload;//false:上传时不需要上传元件；
                 bool isChanged;//true:<元件树改变了或者新的屏柜>，false上传时不需要上传变化
-                DataSet dsBom = GetDSBomsAll(n, drCabinetRow3["F_ProjectTree_ID"].ToString(), out needUpload, out isChanged);
+                DataSet dsBom = GetDSBomsAll(n, drCabinetRow["F_ProjectTree_ID"].ToString(), out needUpload, out isChanged);
 
-                DataRow[] drS = this._dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + drCabinetRow3["F_ProjectTree_ID"].ToString() + "' ");
+                DataRow[] drS = this._dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + drCabinetRow["F_ProjectTree_ID"].ToString() + "' ");
 
                 DataRow newRow = dtBomListLatestVersion.NewRow();
-                newRow["F_ProjectTree_ID"] = new Guid(drCabinetRow3["F_ProjectTree_ID"].ToString());
+                newRow["F_ProjectTree_ID"] = new Guid(drCabinetRow["F_ProjectTree_ID"].ToString());
                 newRow["F_Project_ID"] = new Guid(_F_Project_ID);
                 // The tree later shows submit-from code 2 as 用料单 and 3 as 用图纸.
                 if (_tpye == 0)
@@ -838,9 +838,9 @@ namespace TaskImportControl
                 {
                     if (isChanged)
                     {
-                        DataRow dr = dsT1.Tables[0].NewRow();
+                        DataRow dr = dsChanged.Tables[0].NewRow();
                         BomDTO.SetDataRow(bomRow, dr);
-                        dsT1.Tables[0].Rows.Add(dr);
+                        dsChanged.Tables[0].Rows.Add(dr);
                     }
 
                     if (GlobalDefines.IsShowPrice2)
@@ -880,7 +880,7 @@ namespace TaskImportControl
                 dtBomListLatestVersion.Rows.Add(newRow);
                 if (isChanged)
                 {
-                    alertCabinets.Add(drCabinetRow3["F_ProjectTree_ID"].ToString());
+                    alertCabinets.Add(drCabinetRow["F_ProjectTree_ID"].ToString());
                 }
             }
 
@@ -899,7 +899,7 @@ namespace TaskImportControl
             {
                 if (UpdateBoms != null)
                 {
-                    UpdateBoms(alertCabinets, dsT1);
+                    UpdateBoms(alertCabinets, dsChanged);
                 }
             }
 
@@ -1018,21 +1018,20 @@ namespace TaskImportControl
         /// </summary>
         private DataSet GetDSBomsAll(string F_ProjectTree_ID)
         {
-            DataSet ds1 = new DataSet();
-            DataSet ds3 = new DataSet();
-            ds3 = GetBomFunction(F_ProjectTree_ID);//加入最新Item
-            ds1.Merge(ds3);
-            foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
+            DataSet dsBoms = new DataSet();
+            DataSet dsBom = GetBomFunction(F_ProjectTree_ID);//加入最新Item
+            dsBoms.Merge(dsBom);
+            foreach (DataRow drBom in dsBom.Tables[0].Rows)//加入Bom附件
             {
-                ds1.Merge(GetBomsFunction(dr3["F_BOM_ID"].ToString()));
+                dsBoms.Merge(GetBomsFunction(drBom["F_BOM_ID"].ToString()));
             }
-            foreach (DataRow dr in ds1.Tables[0].Rows)
+            foreach (DataRow dr in dsBoms.Tables[0].Rows)
             {
                 dr["F_MD5"] = BomDTO.GetMD5(dr);
                 dr["F_Last_Modify_User_Account"] = m_DataLayer.CurrentMemberDTO.F_Member_ID.ToString();
                 dr["F_Last_Modify_Time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
-            return ds1;
+            return dsBoms;
         }
         /// <summary>
         /// On success the control closes. On failure the tree and button are enabled again for
@@ -1211,15 +1210,14 @@ namespace TaskImportControl
         /// </summary>
         private DataTable GetdtBomLocal(string F_ProjectTree_ID)
         {
-            DataSet ds1 = new DataSet();
-            DataSet ds3 = new DataSet();
-            ds3 = GetBomFunction(F_ProjectTree_ID);
-            ds1.Merge(ds3);
-            foreach (DataRow dr3 in ds3.Tables[0].Rows)//加入Bom附件
+            DataSet dsBoms = new DataSet();
+            DataSet dsBom = GetBomFunction(F_ProjectTree_ID);
+            dsBoms.Merge(dsBom);
+            foreach (DataRow drBom in dsBom.Tables[0].Rows)//加入Bom附件
             {
-                ds1.Merge(GetBomsFunction(dr3["F_BOM_ID"].ToString()));
+                dsBoms.Merge(GetBomsFunction(drBom["F_BOM_ID"].ToString()));
             }
-            return ds1.Tables.Count > 0 ? ds1.Tables[0] : new DataTable();
+            return dsBoms.Tables.Count > 0 ? dsBoms.Tables[0] : new DataTable();
         }
         /// <summary>
         /// Unreadable XML is reported and yields an empty table. Every hashed local row is then
@@ -1348,7 +1346,7 @@ namespace TaskImportControl
                 for (int i = 0; i < parentDrs.Length; i++)
                 {
                     DataRow parentDr = parentDrs[i];
-                    bool flag = false;
+                    bool appConflict = false;
                     bool isDelete = false;
                     List<DataRow> locals = new List<DataRow>();//不能为null不然operator '==' cannot be applied to operands of type 'System.Collections.Generic.List<System.Data.DataRow>' and '<null>'
                     List<DataRow> myserver = new List<DataRow>();
@@ -1358,7 +1356,7 @@ namespace TaskImportControl
                         DataRow childDr = childrenDrs[j];
                         if (conflict.ContainsKey(childDr["F_BOM_ID"].ToString()))
                         {
-                            flag = true;
+                            appConflict = true;
                             if (conflict[childDr["F_BOM_ID"].ToString()][0] != null)
                             {
                                 locals.Add(conflict[childDr["F_BOM_ID"].ToString()][0]);
@@ -1369,7 +1367,7 @@ namespace TaskImportControl
                             }
                         }
                     }
-                    if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()) || flag)//父冲突情况
+                    if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()) || appConflict)//父冲突情况
                     {
                         if (conflict.ContainsKey(parentDr["F_BOM_ID"].ToString()))
                         {
@@ -1405,7 +1403,7 @@ namespace TaskImportControl
                         // The local option is compared against the server version of the parent,
                         // or against itself when the server removed the parent. Only real
                         // differences are marked red.
-                        SetConflictNode(localN, parentDr, isDelete ? parentDr : serverParentDrs[0], false, flag);
+                        SetConflictNode(localN, parentDr, isDelete ? parentDr : serverParentDrs[0], false, appConflict);
                         conflictN.Nodes.Add(localN);
 
                         Node newserverN = new Node("上一版");
@@ -1418,7 +1416,7 @@ namespace TaskImportControl
                         newserverN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
                         // When the server removed the parent, the server option is struck through
                         // and drawn from the local row, since no server row exists.
-                        SetConflictNode(newserverN, isDelete ? parentDr : serverParentDrs[0], parentDr, isDelete, flag);
+                        SetConflictNode(newserverN, isDelete ? parentDr : serverParentDrs[0], parentDr, isDelete, appConflict);
                         conflictN.Nodes.Add(newserverN);
 
                         parentN.Nodes.Add(conflictN);
@@ -1433,7 +1431,7 @@ namespace TaskImportControl
                     for (int i = 0; i < parentDrs.Length; i++)
                     {
                         DataRow parentDr = parentDrs[i];
-                        bool flag = false;
+                        bool appConflict = false;
                         List<DataRow> locals = new List<DataRow>();
                         List<DataRow> myserver = new List<DataRow>();
                         DataRow[] childrenDrs = dtBOMNet.Select("F_Parent_BOM_ID='" + parentDr["F_BOM_ID"].ToString() + "'");
@@ -1444,7 +1442,7 @@ namespace TaskImportControl
                             {
                                 if (conflict.ContainsKey(childDr["F_BOM_ID"].ToString()))
                                 {
-                                    flag = true;
+                                    appConflict = true;
                                     if (conflict[childDr["F_BOM_ID"].ToString()][0] != null)
                                     {
                                         locals.Add(conflict[childDr["F_BOM_ID"].ToString()][0]);
@@ -1457,7 +1455,7 @@ namespace TaskImportControl
                             }
                         }
                         bool isBeDeleted = _dsDelBoms.Tables[0].Select("F_BOM_ID='" + parentDr["F_BOM_ID"].ToString() + "'").Length > 0 && conflict.ContainsKey(parentDr["F_BOM_ID"].ToString());
-                        if (isBeDeleted || flag)//父冲突情况
+                        if (isBeDeleted || appConflict)//父冲突情况
                         {
                             if (isBeDeleted)
                             {
@@ -1481,14 +1479,14 @@ namespace TaskImportControl
                             localN.CheckBoxVisible = true;
                             localN.Checked = true;
                             localN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-                            SetConflictNode(localN, parentDr, parentDr, true, flag);
+                            SetConflictNode(localN, parentDr, parentDr, true, appConflict);
                             conflictN.Nodes.Add(localN);
 
                             Node newserverN = new Node("上一版");
                             newserverN.Tag = myserver;
                             newserverN.CheckBoxVisible = true;
                             newserverN.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-                            SetConflictNode(newserverN, parentDr, parentDr, false, flag);
+                            SetConflictNode(newserverN, parentDr, parentDr, false, appConflict);
                             conflictN.Nodes.Add(newserverN);
 
                             parentN.Nodes.Add(conflictN);
@@ -1510,36 +1508,36 @@ namespace TaskImportControl
             // 选择, followed by name through type, remark, attachment conflict, other conflict,
             // editor and edit time. A field is red when it differs from the comparison row and
             // struck through when isDelete is set.
-            bool flag = Compare(dr["F_Name"].ToString(), comparison["F_Name"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Name"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//1
-            flag = Compare(dr["F_Model"].ToString(), comparison["F_Model"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Model"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//2
-            flag = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Unit"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//3
-            flag = Compare(dr["F_Numbers"].ToString(), comparison["F_Numbers"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Numbers"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//4
-            flag = Compare(dr["F_Marked_Price"].ToString(), comparison["F_Marked_Price"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Marked_Price"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//5
-            flag = Compare(dr["F_TotalPrice"].ToString(), comparison["F_TotalPrice"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_TotalPrice"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//6
-            flag = Compare(dr["F_Manufacturer"].ToString(), comparison["F_Manufacturer"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Manufacturer"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//7
-            flag = Compare(dr["F_Series"].ToString(), comparison["F_Series"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Series"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//8
-            flag = Compare(dr["F_Discount"].ToString(), comparison["F_Discount"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Discount"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//9
-            flag = Compare(dr["F_Cost_Price"].ToString(), comparison["F_Cost_Price"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Cost_Price"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//10
-            flag = Compare(dr["T_Supplier"].ToString(), comparison["T_Supplier"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["T_Supplier"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//11
-            flag = Compare(dr["F_OrderNO"].ToString(), comparison["F_OrderNO"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_OrderNO"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//12
+            bool differs = Compare(dr["F_Name"].ToString(), comparison["F_Name"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Name"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//1
+            differs = Compare(dr["F_Model"].ToString(), comparison["F_Model"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Model"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//2
+            differs = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Unit"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//3
+            differs = Compare(dr["F_Numbers"].ToString(), comparison["F_Numbers"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Numbers"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//4
+            differs = Compare(dr["F_Marked_Price"].ToString(), comparison["F_Marked_Price"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Marked_Price"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//5
+            differs = Compare(dr["F_TotalPrice"].ToString(), comparison["F_TotalPrice"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_TotalPrice"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//6
+            differs = Compare(dr["F_Manufacturer"].ToString(), comparison["F_Manufacturer"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Manufacturer"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//7
+            differs = Compare(dr["F_Series"].ToString(), comparison["F_Series"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Series"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//8
+            differs = Compare(dr["F_Discount"].ToString(), comparison["F_Discount"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Discount"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//9
+            differs = Compare(dr["F_Cost_Price"].ToString(), comparison["F_Cost_Price"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Cost_Price"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//10
+            differs = Compare(dr["T_Supplier"].ToString(), comparison["T_Supplier"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["T_Supplier"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//11
+            differs = Compare(dr["F_OrderNO"].ToString(), comparison["F_OrderNO"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_OrderNO"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//12
             //增加了一列
-            flag = Compare(GetDataType(dr), GetDataType(comparison));
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", GetDataType(dr), isDelete ? "</s>" : "", flag ? "</font>" : "")));//12
-            flag = Compare(dr["F_Remark"].ToString(), comparison["F_Remark"].ToString());
-            node.Cells.Add(new Cell(string.Concat(flag ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Remark"].ToString(), isDelete ? "</s>" : "", flag ? "</font>" : "")));//15
-            flag = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
+            differs = Compare(GetDataType(dr), GetDataType(comparison));
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", GetDataType(dr), isDelete ? "</s>" : "", differs ? "</font>" : "")));//12
+            differs = Compare(dr["F_Remark"].ToString(), comparison["F_Remark"].ToString());
+            node.Cells.Add(new Cell(string.Concat(differs ? "<font color='red'>" : "", isDelete ? "<s>" : "", dr["F_Remark"].ToString(), isDelete ? "</s>" : "", differs ? "</font>" : "")));//15
+            differs = Compare(dr["F_Unit"].ToString(), comparison["F_Unit"].ToString());
             // The 附件冲突 cell shows 有 when an attachment in the same group conflicts.
             node.Cells.Add(new Cell(string.Concat(appConflict ? "<font color='red'>" : "", isDelete ? "<s>" : "", appConflict ? "有" : "", isDelete ? "</s>" : "", appConflict ? "</font>" : "")));//16
             //添加其他冲突比较(报价系数及其他特殊的比较)
@@ -1680,7 +1678,7 @@ namespace TaskImportControl
         /// </summary>
         private string GetDataType(DataRow dr)
         {
-            int type = 1;
+            int type = (int)DataType.Primary;
             if (dr["T_DataType"].ToString().Trim() != "")
             {
                 type = int.Parse(dr["T_DataType"].ToString().Trim());
@@ -1727,7 +1725,7 @@ namespace TaskImportControl
         /// </summary>
         public void LoadMaterialTypeData()
         {
-            Node n1;
+            Node typeNode;
             Node nAll = new Node();
             this.comboBoxMaterialType.Nodes.AddRange(new Node[] { nAll });
             nAll.Expanded = true;
@@ -1749,22 +1747,22 @@ namespace TaskImportControl
                     default:
                         break;
                 }
-                n1 = new Node();
-                this.comboBoxMaterialType.Nodes.AddRange(new Node[] { n1 });
-                n1.Expanded = true;
-                n1.Text = BomDTO.GetDataTypeName(dt);
-                n1.DataKey = dt;
+                typeNode = new Node();
+                this.comboBoxMaterialType.Nodes.AddRange(new Node[] { typeNode });
+                typeNode.Expanded = true;
+                typeNode.Text = BomDTO.GetDataTypeName(dt);
+                typeNode.DataKey = dt;
                 if (dt == DataType.Primary)
                 {
-                    Node n2 = new Node("一次元件");
-                    n2.Expanded = true;
-                    n2.DataKey = "primary";
-                    n1.Nodes.Add(n2);
+                    Node primaryNode = new Node("一次元件");
+                    primaryNode.Expanded = true;
+                    primaryNode.DataKey = "primary";
+                    typeNode.Nodes.Add(primaryNode);
 
-                    Node n3 = new Node("二次元件");
-                    n3.Expanded = true;
-                    n3.DataKey = "secondary";
-                    n1.Nodes.Add(n3);
+                    Node secondaryNode = new Node("二次元件");
+                    secondaryNode.Expanded = true;
+                    secondaryNode.DataKey = "secondary";
+                    typeNode.Nodes.Add(secondaryNode);
                 }
             }
             #endregion
@@ -1779,20 +1777,20 @@ namespace TaskImportControl
         {
             _CabinetDict = new Dictionary<string, List<BomDTO>>();
             List<string> ProjectTree_IDList = new List<string>();
-            DataSet _ds1 = GetAllCabinetList(null);
+            DataSet dsAllCabinets = GetAllCabinetList(null);
             GetSubCabinetNode(curNode, ProjectTree_IDList);
             // 统计ZD_XML
             for (int i = 0; i < ProjectTree_IDList.Count; i++)
             {
                 //在项目工作视图下面找屏柜，在所有屏柜下面找屏柜(上级屏柜补漏)
-                DataSet ds2 = GetBomFunction(ProjectTree_IDList[i].ToString());
+                DataSet dsBom = GetBomFunction(ProjectTree_IDList[i]);
                 double F_Number = 0;
-                DataRow[] drs = _dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i].ToString() + "'");
+                DataRow[] drs = _dsProjectTree.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 // A cabinet missing from the server tree is looked up in the local cabinet list
                 // instead.
                 if (drs.Length == 0)
                 {
-                    drs = _ds1.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i].ToString() + "'");
+                    drs = dsAllCabinets.Tables[0].Select("F_ProjectTree_ID='" + ProjectTree_IDList[i] + "'");
                 }
                 if (drs.Length > 0)
                 {
@@ -1800,16 +1798,16 @@ namespace TaskImportControl
                     // cabinet's all-copies totals.
                     F_Number = drs[0]["F_Number"].ToString() == "" ? 0 : double.Parse(drs[0]["F_Number"].ToString());
                 }
-                if (ds2.Tables.Count == 0)
+                if (dsBom.Tables.Count == 0)
                 {
                     // This break ends the loop over all remaining cabinets, not just the current
                     // one.
                     break;
                 }
-                foreach (DataRow _dr2 in ds2.Tables[0].Rows)
+                foreach (DataRow drBom in dsBom.Tables[0].Rows)
                 {
-                    Predicate<BomDTO> exp3 = null;
-                    BomDTO ndto = new BomDTO(_dr2);
+                    Predicate<BomDTO> sameItem = null;
+                    BomDTO ndto = new BomDTO(drBom);
                     ndto.BomIds = ndto.F_BOM_ID;
                     ndto.TotalNumbers = ndto.F_Numbers;
                     // TotalNumbers is the count per cabinet and TotalNumbers2 the count over all
@@ -1834,8 +1832,8 @@ namespace TaskImportControl
                     ndto.MarkedPrice = ndto.F_Marked_Price * ndto.F_Numbers;
                     ndto.CostPrice = ndto.F_Cost_Price * ndto.F_Numbers;
                     ndto.Price = ndto.F_Market_Price * ndto.F_Numbers;
-                    DataSet ds3 = GetBomsFunction(ndto.F_BOM_ID);
-                    foreach (DataRow dr in ds3.Tables[0].Rows)
+                    DataSet dsBoms = GetBomsFunction(ndto.F_BOM_ID);
+                    foreach (DataRow dr in dsBoms.Tables[0].Rows)
                     {
                         BomDTO fndto = new BomDTO(dr);
                         fndto.ParentBOM = ndto;
@@ -1849,7 +1847,7 @@ namespace TaskImportControl
 
                     if (_CabinetDict.ContainsKey(ndto.F_Model.ToString()))
                     {
-                        if (exp3 == null) exp3 = delegate(BomDTO bomDto)
+                        if (sameItem == null) sameItem = delegate(BomDTO bomDto)
                             {
                                 return (bomDto.F_Name == ndto.F_Name
                                     && bomDto.F_Model == ndto.F_Model
@@ -1864,7 +1862,7 @@ namespace TaskImportControl
                                     && bomDto.F_IsSecondary == ndto.F_IsSecondary
                                     && bomDto.T_DataType == ndto.T_DataType);
                             };
-                        List<BomDTO> resultDto = _CabinetDict[ndto.F_Model.ToString()].FindAll(exp3);
+                        List<BomDTO> resultDto = _CabinetDict[ndto.F_Model.ToString()].FindAll(sameItem);
                         if (resultDto.Count > 0)
                         {
                             bool hasFind = false;
@@ -1877,19 +1875,19 @@ namespace TaskImportControl
                                     // describes the whole package.
                                     if (dto1.SubBomList.Count > 0)
                                     {
-                                        string R11 = "";
+                                        string dto1Remark = "";
                                         if (!string.IsNullOrEmpty(dto1.F_Remark))
                                         {
                                             string[] Rarrays = dto1.F_Remark.Split(new char[] { '≌' });
-                                            R11 = Rarrays[0].ToString();
+                                            dto1Remark = Rarrays[0];
                                         }
-                                        string R22 = "";
+                                        string ndtoRemark = "";
                                         if (!string.IsNullOrEmpty(ndto.F_Remark))
                                         {
                                             string[] Rarrays = ndto.F_Remark.Split(new char[] { '≌' });
-                                            R22 = Rarrays[0].ToString();
+                                            ndtoRemark = Rarrays[0];
                                         }
-                                        if (dto1.F_Numbers == ndto.F_Numbers && R11 == R22)//解决备注中数量还有“≌”区分的问题。
+                                        if (dto1.F_Numbers == ndto.F_Numbers && dto1Remark == ndtoRemark)//解决备注中数量还有“≌”区分的问题。
                                         {
                                             dto1.TotalNumbers = dto1.TotalNumbers + ndto.TotalNumbers;
                                             dto1.TotalNumbers2 = dto1.TotalNumbers2 + ndto.TotalNumbers2;
@@ -2046,9 +2044,9 @@ namespace TaskImportControl
             int index = 1;
             List<BomDTO> boms = new List<BomDTO>();
             // 统计ZD_XML
-            foreach (KeyValuePair<string, List<BomDTO>> _Cuple in this._CabinetDict)
+            foreach (KeyValuePair<string, List<BomDTO>> modelEntry in this._CabinetDict)
             {
-                boms = _Cuple.Value.FindAll(GetQueryPurchasePlanBomDTO);
+                boms = modelEntry.Value.FindAll(GetQueryPurchasePlanBomDTO);
                 if (boms.Count > 0)
                 {
                     foreach (BomDTO dto in boms)
@@ -2223,7 +2221,7 @@ namespace TaskImportControl
                     string[] remarks = bom.F_Remark.Split(new char[] { '≌' });
                     // Cells[3] is the 规格 column. It shows the remark text before ≌, or the model
                     // with +附件 appended.
-                    parentRow.Cells[3].Value = remarks[0].ToString();
+                    parentRow.Cells[3].Value = remarks[0];
                 }
                 else
                 {
@@ -2260,10 +2258,8 @@ namespace TaskImportControl
                 row.Cells.Add(new GridCell(""));
             }
             //物料类型
-            int mType = 1;
-            mType = (int)Enum.ToObject(typeof(DataType), dto.T_DataType);
-            int IsSecondary = 0;
-            IsSecondary = (int)Enum.ToObject(typeof(IsSecondary), dto.F_IsSecondary);
+            int mType = (int)dto.T_DataType;
+            int IsSecondary = (int)dto.F_IsSecondary;
             switch (mType)
             {
                 case (int)DataType.Primary:

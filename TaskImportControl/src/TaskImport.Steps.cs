@@ -39,8 +39,8 @@ namespace TaskImportControl
         /// </summary>
         bool IsAuto = false;
 
-        System.ComponentModel.CancelEventHandler d;
-        System.ComponentModel.CancelEventHandler f;
+        System.ComponentModel.CancelEventHandler _cancelButtonClick;
+        System.ComponentModel.CancelEventHandler _finishButtonClick;
 
         /// <summary>
         /// 完成后的结果表：T_Projects、T_Project_Tree、T_BOM（仅 tpye 为1时产生）。
