@@ -4,8 +4,6 @@ using ColumnHeader=DevComponents.AdvTree.ColumnHeader;
 using Node=DevComponents.AdvTree.Node;
 using ElementStyle=DevComponents.DotNetBar.ElementStyle;
 using Cell=DevComponents.AdvTree.Cell;
-using GridColumn=DevComponents.DotNetBar.SuperGrid.GridColumn;
-using GridColumnCollection=DevComponents.DotNetBar.SuperGrid.GridColumnCollection;
 namespace TaskImportControl
 {
 
